@@ -1,0 +1,51 @@
+using System;
+
+
+namespace NumericalMethodsLibrary.DifferentialEquations
+{
+    /// <summary>
+    /// Explicit Euler for y' = x^3 - x*y + 8; unlike the other solvers it stores only points after
+    /// a step, in columns 0..iter-1.
+    /// </summary>
+    public  class EulerSimple:IExecuteDifferentialEquations
+    {
+        protected double begin, end, y0, iter, y, y1, x;
+        
+        protected double function(double x, double y)
+        {
+            return Math.Pow(x, 3) - x * y + 8;
+        }
+        protected double[,] result = new double[2, 100]; 
+
+        public EulerSimple(double begin, double end, double y0, double iter)
+        { 
+            this.begin = begin;
+            this.end = end;
+            this.y0 = y0;
+            this.iter = iter;
+        }
+
+        public  object Execute()
+        { 
+            double h = (end - begin) / iter;
+            y1 = y0;
+            // The first step uses y = 0 in the slope, not y0.
+            y = 0; 
+            for (int i = 0; i < iter; i++)
+            {               
+                y = y1 + h * function(x, y); 
+                y1 = y;
+                // x starts at its default of 0 rather than at begin.
+                x += h;
+                result[0, i] = x;
+                result[1, i] = y; 
+            }
+            return 1;
+        }
+        public  double[,] GetResult()
+        {
+            return result;
+        }
+
+    }
+}
