@@ -25,7 +25,11 @@ namespace NumericalMethodsLibrary {
                 this.df = df;
             }
 
-            public void Execute(double Left, double Right, double x0, double epsilon) {
+            double IExecuteApproximateDecisionEqualization.funtion(double x) {
+                return funtion(x);
+            }
+
+            public object Execute(double Left, double Right, double x0, double epsilon) {
                 // Only the first step uses df. Every later step uses just the two most recent
                 // iterates.
                 xk = x0 - (funtion(x0) / df(x0));
@@ -39,6 +43,7 @@ namespace NumericalMethodsLibrary {
                 while (Math.Abs(xk - x0) > Math.Sqrt(Math.Abs(2 * epsilon * m / M)));
                 // As in NewtonMethod, the iterate before the last step is kept.
                 result = x0;
+                return 1;
             }
 
             public double GetResult() {

@@ -58,7 +58,12 @@ namespace NumericalMethodsLibrary
             }
 
 
-            public void Execute() {
+            public double Fr(double x)
+            {
+                return f(x);
+            }
+
+            public object Execute() {
                 double t1 = 0;
                 int t2 = 0;
                 j = 0;
@@ -73,6 +78,7 @@ namespace NumericalMethodsLibrary
                         j = j + 1;
                     }
                 }
+                return 1;
             }
 
             /// <summary>

@@ -18,7 +18,11 @@ namespace NumericalMethodsLibrary {
                 this.funtion = funtion;
             }
 
-            public void Execute(double Left, double Right, double x0, double epsilon) {
+            double IExecuteApproximateDecisionEqualization.funtion(double x) {
+                return funtion(x);
+            }
+
+            public object Execute(double Left, double Right, double x0, double epsilon) {
                 // Ends when a step is shorter than epsilon, or when x0 comes within epsilon of
                 // Left or Right.
                 do {
@@ -31,6 +35,7 @@ namespace NumericalMethodsLibrary {
                 while ((Math.Abs(Left - x0) > epsilon) && (Math.Abs(Right - x0) > epsilon));
                 // xk is stored even when the loop stops at a bound.
                 result = xk;
+                return 1;
             }
 
             double g(double x) {

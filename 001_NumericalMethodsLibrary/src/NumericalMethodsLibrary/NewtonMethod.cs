@@ -26,7 +26,11 @@ namespace NumericalMethodsLibrary
                 this.df = df;
             }
 
-            public void Execute(double Left, double Right, double x0, double epsilon) {
+            double IExecuteApproximateDecisionEqualization.funtion(double x) {
+                return funtion(x);
+            }
+
+            public object Execute(double Left, double Right, double x0, double epsilon) {
                 xk = x0;
                 do {
                     x0 = xk;
@@ -37,6 +41,7 @@ namespace NumericalMethodsLibrary
                 while (Math.Abs(xk - x0) > Math.Sqrt( Math.Abs(2 * epsilon * m / M) ) );
                 // Stores the iterate before the last step, not xk.
                 result = x0;
+                return 1;
             }
 
             public double GetResult() {

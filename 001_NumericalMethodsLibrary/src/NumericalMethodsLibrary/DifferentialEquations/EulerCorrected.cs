@@ -10,18 +10,22 @@ namespace NumericalMethodsLibrary.DifferentialEquations
     {
         private double begin, end, y0, iter, y, y1, x, f1;
 
+        public delegate double Function(double x, double y);
+
+        Function f = null;
         protected double function(double x, double y)
         {
-            return Math.Pow(x, 3) - x * y + 8;
+            return f(x, y);
         }
         private double[,] result = new double[2, 100];
 
-        public EulerCorrected(double begin, double end, double y0, double iter)
+        public EulerCorrected(double begin, double end, double y0, double iter, Function f)
         {
             this.begin = begin;
             this.end = end;
             this.y0 = y0;
             this.iter = iter;
+            this.f = f;
         }
 
         public object Execute()

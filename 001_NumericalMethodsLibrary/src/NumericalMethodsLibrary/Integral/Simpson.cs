@@ -13,9 +13,17 @@ namespace NumericalMethodsLibrary.Integral
         private double[] result = new double[100];
         private double[] resh = new double[100];
 
+        public delegate double Function(double x);
+
+        Function function = null;
+        public Simpson(Function function)
+        {
+            this.function = function;
+        }
+
         public double f(double x)
         {
-            return Math.Sqrt(x) * Math.Sin(x);
+            return function(x);
         }       
         public object Execute()
         {

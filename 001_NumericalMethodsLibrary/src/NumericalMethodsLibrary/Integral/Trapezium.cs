@@ -13,9 +13,17 @@ namespace NumericalMethodsLibrary.Integral
         private int[] she = {4, 5, 10, 20, 30};
         private double[] resh = new double[100];
 
+        public delegate double Function(double x);
+
+        Function function = null;
+        public Trapezium(Function function)
+        {
+            this.function = function;
+        }
+
         public double f(double x)
         {
-            return Math.Sqrt(x) * Math.Sin(x);
+            return function(x);
         }
         public virtual object Execute()
         { 

@@ -14,9 +14,17 @@ namespace NumericalMethodsLibrary.NonLinearEquations
             return (Fr(x + d) - Fr(x)) / d;
         }
 
+        public delegate double Function(double x);
+
+        Function f = null;
+        public HalfDivision(Function f)
+        {
+            this.f = f;
+        }
+
         public double Fr(double x)
         {
-            return Math.Cos(x) - x*x + 1;
+            return f(x);
         }
 
 

@@ -7,6 +7,10 @@ namespace NumericalMethodsLibrary.NonLinearEquations
     /// </summary>
     public class Newton:HalfDivision
     {
+        public Newton(Function f) : base(f)
+        {
+        }
+
         public object ExecuteNewton(double x, double d)
         {
             t = 0;

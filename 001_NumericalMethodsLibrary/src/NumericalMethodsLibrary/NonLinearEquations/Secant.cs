@@ -11,9 +11,17 @@ namespace NumericalMethodsLibrary.NonLinearEquations
         const double dl = (float)0.05, delta = (float)0.0001, shag = (float)0.01;
         protected double[] result = new double[100];
         protected int j, t;
+        public delegate double Function(double x);
+
+        Function f = null;
+        public Secant(Function f)
+        {
+            this.f = f;
+        }
+
         public double Fr(double x)
         {
-            return Math.Cos(x) - x * x + 1;
+            return f(x);
         }
 
         double fsh(double x)

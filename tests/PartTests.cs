@@ -1,0 +1,168 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// 003_part, run through WORK.Main.
+    /// </summary>
+    public class PartTests
+    {
+        const string Program = "Part";
+        const string Table = @"^(\d+(?:\.\d+)?) ?\t (-?\d+(?:\.\d+)?)$";
+        const string Iterate = @"^(-?[\d.]+)   => iterate \d+$";
+
+        // y' = x^2 - x*y, y(0) = 1: y at x = 0, 0.25, 0.5, 0.75, 1.
+        static readonly double[] Exact = { 1, 0.9744, 0.9222, 0.8808, 0.8818 };
+
+        /// <summary>
+        /// Runs a differential-equation item on [0, 1], y(0) = 1, with 4 and 5 steps, and returns
+        /// the rows of its two tables.
+        /// </summary>
+        static List<double[]>[] Tables(string method)
+        {
+            string[] parts = ProgramRunner.Run(Program, "1", method, "0", "1", "1", "4", "5", "").Split("   h = ");
+            return new[] { ProgramRunner.Rows(parts[1], Table), ProgramRunner.Rows(parts[2], Table) };
+        }
+
+        static void AssertFollowsExact(List<double[]> rows, double tolerance)
+        {
+            foreach (double[] row in rows)
+                Assert.InRange(row[1], Exact[(int)Math.Round(row[0] / 0.25)] - tolerance, Exact[(int)Math.Round(row[0] / 0.25)] + tolerance);
+        }
+
+        static double Cubic(double x)
+        {
+            return x * x * x + 20 * x - 10;
+        }
+
+        [Theory]
+        [InlineData("1", 5, 6)]
+        [InlineData("2", 5, 6)]
+        [InlineData("3", 4, 5)]
+        public void EulerMethodsFollowTheSolution(string method, int rows1, int rows2)
+        {
+            List<double[]>[] tables = Tables(method);
+
+            Assert.Equal(rows1, tables[0].Count);
+            Assert.Equal(rows2, tables[1].Count);
+            AssertFollowsExact(tables[0], 0.03);
+        }
+
+        [Fact]
+        public void GaussSolvesTheGivenSystem()
+        {
+            List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(Program, "3", "1", "1", ""), @"^ x\d= (\S+)$");
+
+            Assert.Equal(new[] { 5.2, -4.2, 3, -1.8 }, rows.Select(row => Math.Round(row[0], 9)));
+        }
+
+        [Fact]
+        public void GaussAsksAgainForTooManyEquationsAndPivotsPastAZeroDiagonal()
+        {
+            // 3*x2 = 6 and 2*x1 + x2 = 4: the first pivot is found off the diagonal, in another column.
+            string output = ProgramRunner.Run(Program, "3", "1", "2", "51", "2", "0", "3", "6", "2", "1", "4", "");
+
+            Assert.Equal(1, ProgramRunner.Count(output, "Слишком большое число уравнений"));
+            Assert.Contains(" 0*x1 + 3*x2 = 6;", output);
+            Assert.Equal(new[] { 1.0, 2.0 }, ProgramRunner.Rows(output, @"^ x\d= (\S+)$").Select(row => Math.Round(row[0], 9)));
+        }
+
+        [Fact]
+        public void SeidelSolvesTheGivenSystem()
+        {
+            List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(Program, "3", "2", "1", ""), @"^ X\d= (\S+)$");
+
+            Assert.Equal(new[] { 5.2, -4.2, 3, -1.8 }, rows.Select(row => row[0]));
+        }
+
+        [Fact]
+        public void SimpsonGivesTheIntegralForBothW()
+        {
+            List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(Program, "4", "1", ""), @"^  ([\d.]+)$");
+
+            Assert.Equal(5, rows.Count);
+            Assert.All(rows.Take(3), row => Assert.InRange(row[0], 0.0369953, 0.0370153));
+            Assert.All(rows.Skip(3), row => Assert.InRange(row[0], 0.0266838, 0.0267038));
+        }
+
+        [Fact]
+        public void ChordsCloseInOnTheRootFromTheLeftUntilTwoEstimatesAreWithinTheTolerance()
+        {
+            string output = ProgramRunner.Run(Program, "5", "1", "");
+            List<double[]> steps = ProgramRunner.Rows(output, @"^ xsr= (\S+)$");
+            List<double[]> last = ProgramRunner.Rows(output, @"^ (-?[\d.]+) === (-?[\d.]+)$");
+
+            // f(-3) < 0 < f(7.8) and f is convex there, so the right end stays and each estimate
+            // lies between the last one and the root 0.4940.
+            Assert.NotEmpty(steps);
+            for (int i = 1; i < steps.Count; i++)
+                Assert.InRange(steps[i][0], steps[i - 1][0], 0.4940);
+            Assert.Single(last);
+            Assert.InRange(last[0][1] - last[0][0], 0, 0.1);
+            Assert.InRange(last[0][1], last[0][0], 0.4940);
+        }
+
+        [Fact]
+        public void SecantFindsTheRoot()
+        {
+            List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(Program, "5", "2", ""), @"^x= (-?[\d.]+)$");
+
+            Assert.Single(rows);
+            Assert.Equal(0.4940, rows[0][0]);
+        }
+
+        [Fact]
+        public void NewtonStopsOnceTheFunctionIsWithinItsTolerance()
+        {
+            // The second argument of each run is the tolerance on |f(x)|: 1.5, 2 and 6.
+            List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(Program, "5", "3", ""), Iterate);
+
+            Assert.Equal(3, rows.Count);
+            Assert.InRange(Math.Abs(Cubic(rows[0][0])), 0, 1.5);
+            Assert.InRange(Math.Abs(Cubic(rows[1][0])), 0, 2);
+            Assert.InRange(Math.Abs(Cubic(rows[2][0])), 0, 6);
+        }
+
+        [Fact]
+        public void HalfDivisionFindsTheRootInItsInterval()
+        {
+            List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(Program, "5", "4", ""), Iterate);
+
+            Assert.Equal(3, rows.Count);
+            Assert.InRange(rows[0][0], 0.4930, 0.4950);
+        }
+
+        [Fact]
+        public void NewtonFindsARootOfTheCubic()
+        {
+            List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(Program, "6", "1", "-5", "5", "1.5", "0.001", ""), @"^ Value of root: (\S+)$");
+
+            Assert.Single(rows);
+            Assert.InRange(rows[0][0], 1.9519, 1.9919);
+        }
+
+        [Fact]
+        public void BisectionFindsTheRootOfTheTangent()
+        {
+            List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(Program, "6", "3", "0.5", "1.5", "0.001", ""), @"^ Value of root: (\S+)$");
+
+            Assert.Single(rows);
+            Assert.InRange(rows[0][0], 0.9951, 0.9971);
+        }
+
+        [Fact]
+        public void WrongItemsOfferARetryAndOneReturnsToTheMainMenu()
+        {
+            // Wrong main item, retry; Simpson; back to the main menu; wrong sub-menu item, go out.
+            string output = ProgramRunner.Run(Program, "9", "1", "4", "1", "1", "1", "9", "2", "");
+
+            Assert.Equal(3, ProgramRunner.Count(output, "<-- MAIN MENU -->"));
+            Assert.Equal(2, ProgramRunner.Count(output, "Such menu item does not exist"));
+            Assert.Equal(3, ProgramRunner.Count(output, "  0.03700331"));
+            Assert.Equal(2, ProgramRunner.Count(output, "For exit press < ENTER >"));
+        }
+    }
+}
