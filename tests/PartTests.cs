@@ -52,6 +52,21 @@ namespace Tests
         }
 
         [Fact]
+        public void RungeKuttaWithAutomaticStepFollowsTheSystem()
+        {
+            List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(Program, "2", "2", ""), @"^(\d+)   \t ([\d.]+)    \t ([\d.]+)$");
+
+            // From (1, 1) with step 0.0001, row 70 is t = 0.007. By Taylor's formula, with
+            // y1'' = 5*4 - 4 - 3 = 13 and y2'' = 2*4 + 4 + 3 = 15 at t = 0:
+            // y1 = 1 + 4t + 13t^2/2 = 1.02832 and y2 = 1 + 3t + 15t^2/2 = 1.02137.
+            Assert.True(rows.Count >= 71);
+            Assert.Equal(new double[] { 0, 1, 1 }, rows[0]);
+            Assert.Equal(70, rows[70][0]);
+            Assert.InRange(rows[70][1], 1.02831, 1.02833);
+            Assert.InRange(rows[70][2], 1.02136, 1.02138);
+        }
+
+        [Fact]
         public void GaussSolvesTheGivenSystem()
         {
             List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(Program, "3", "1", "1", ""), @"^ x\d= (\S+)$");
