@@ -54,6 +54,7 @@ namespace Tests
         }
 
         [Theory]
+        [InlineData("ExecuteProgram")]
         [InlineData("SystemLibrary")]
         public void EulerModifiedFollowsTheSolution(string program)
         {
@@ -61,6 +62,7 @@ namespace Tests
         }
 
         [Theory]
+        [InlineData("ExecuteProgram")]
         [InlineData("SystemLibrary")]
         public void EulerCorrectedFollowsTheSolution(string program)
         {
@@ -68,6 +70,7 @@ namespace Tests
         }
 
         [Theory]
+        [InlineData("ExecuteProgram")]
         [InlineData("SystemLibrary")]
         public void RungeKuttaMatchesTheSolution(string program)
         {
@@ -113,6 +116,7 @@ namespace Tests
         }
 
         [Theory]
+        [InlineData("ExecuteProgram")]
         [InlineData("SystemLibrary")]
         public void SeidelSolvesAnOwnSystemEnteredAsForGauss(string program)
         {

@@ -52,6 +52,33 @@ namespace Tests
         }
 
         [Fact]
+        public void RungeKuttaMatchesTheSolution()
+        {
+            List<double[]>[] tables = Tables("4");
+
+            Assert.Equal(4, tables[0].Count);
+            Assert.Equal(5, tables[1].Count);
+            AssertFollowsExact(tables[0], 0.0002);
+            Assert.Equal(1, tables[1][4][0]);
+            Assert.InRange(tables[1][4][1], 0.8816, 0.8820);
+        }
+
+        [Fact]
+        public void RungeKuttaForTheSystemSolvesBothEquations()
+        {
+            List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(Program, "2", "1", ""), @"^(\d+) \t ([\d.]+) \t ([\d.]+)$");
+
+            // Each row is one step of 0.01 from y1 = y2 = 0 at x, summed. Solved exactly, with
+            // u = ((x + 0.01)^2 - x^2) / 2: y1' = 5x - x*y1 gives 5(1 - e^-u), y2' = 2x + x*y2 gives 2(e^u - 1).
+            Assert.Equal(11, rows.Count);
+            foreach (double[] row in rows)
+            {
+                double u = (Math.Pow(row[1] + 0.01, 2) - row[1] * row[1]) / 2;
+                Assert.InRange(row[2], 5 * (1 - Math.Exp(-u)) + 2 * (Math.Exp(u) - 1) - 0.00006, 5 * (1 - Math.Exp(-u)) + 2 * (Math.Exp(u) - 1) + 0.00006);
+            }
+        }
+
+        [Fact]
         public void RungeKuttaWithAutomaticStepFollowsTheSystem()
         {
             List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(Program, "2", "2", ""), @"^(\d+)   \t ([\d.]+)    \t ([\d.]+)$");
@@ -91,6 +118,15 @@ namespace Tests
             List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(Program, "3", "2", "1", ""), @"^ X\d= (\S+)$");
 
             Assert.Equal(new[] { 5.2, -4.2, 3, -1.8 }, rows.Select(row => row[0]));
+        }
+
+        [Fact]
+        public void SeidelShowsAndSolvesAnOwnSystem()
+        {
+            string output = ProgramRunner.Run(Program, "3", "2", "2", "2", "4", "1", "5", "1", "3", "6", "");
+
+            Assert.Contains("Система:\n\n 4*x1 + 1*x2 = 5;\n\n 1*x1 + 3*x2 = 6;", output);
+            Assert.Equal(new[] { 0.818, 1.727 }, ProgramRunner.Rows(output, @"^ X\d= (\S+)$").Select(row => row[0]));
         }
 
         [Fact]
@@ -157,6 +193,15 @@ namespace Tests
 
             Assert.Single(rows);
             Assert.InRange(rows[0][0], 1.9519, 1.9919);
+        }
+
+        [Fact]
+        public void SimpleIterationFindsARootOfTheCubic()
+        {
+            List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(Program, "6", "2", "-5", "5", "1.5", "0.001", ""), @"^ Value o root: (\S+)$");
+
+            Assert.Single(rows);
+            Assert.InRange(rows[0][0], 1.7926, 1.8026);
         }
 
         [Fact]

@@ -19,12 +19,10 @@ class Method_Iteration : Metho_Newton
 		do
 		{
 			xk = g(x0);
-			// Signed difference, so any step that does not increase x by at least epsilon ends the
-			// loop.
-			if ((xk - x0) < epsilon) { break; }
+			if (Math.Abs(xk - x0) < epsilon) { break; }
 			x0 = xk;
 
-		} while ((Left - x0) > epsilon && (Right - x0) > epsilon);
+		} while (Math.Abs(Left - x0) > epsilon && Math.Abs(Right - x0) > epsilon);
 
 		Console.WriteLine("\n Value o root: {0}", xk);
 	}

@@ -47,9 +47,8 @@ class Runge_kutta : Euler_corrected
 
             k3 = function(x, y) * h;
             x += h / 2;
+            y = y1 + k3;
 
-            // The fourth slope is computed at the end of the interval but with y = y1 + k2/2
-            // rather than y1 + k3.
             y = y1 + (k1 + 2 * k2 + 2 * k3 + function(x, y) * h) / 6;
 
             y1 = y;
@@ -90,6 +89,7 @@ class Runge_kutta : Euler_corrected
 
             k3 = function(x, y) * h;
             x += h / 2;
+            y = y1 + k3;
 
             y = y1 + (k1 + 2 * k2 + 2 * k3 + function(x, y) * h) / 6;
 

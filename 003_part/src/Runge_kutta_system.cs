@@ -25,7 +25,7 @@ class Runge_kutta_system
         // Only f[0] and f[1] are filled, so n must be 2: with n = 1 this write overflows f, and
         // with n > 2 the extra slopes stay zero.
         f[0] = fun1(x, y[0]);
-        f[1] = fun1(x, y[1]);
+        f[1] = fun2(x, y[1]);
 
         for (i = 0; i < n; i++)
         {
@@ -37,7 +37,7 @@ class Runge_kutta_system
             x = x + 0.5 * h;
 
          f[0] = fun1(x, k6[0]);
-         f[1] = fun1(x, k6[1]); 
+         f[1] = fun2(x, k6[1]); 
 
         for (i = 0; i < n; i++)
         {
@@ -47,7 +47,7 @@ class Runge_kutta_system
         }
 
             f[0] = fun1(x, k6[0]);
-            f[1] = fun1(x, k6[1]);           
+            f[1] = fun2(x, k6[1]);           
 
         for (i = 0; i < n; i++)
         {
@@ -59,7 +59,7 @@ class Runge_kutta_system
             x = x + 0.5 * h;
  
             f[0] = fun1(x, k6[0]);
-            f[1] = fun1(x, k6[1]);
+            f[1] = fun2(x, k6[1]);
 
         for (i = 0; i < n; i++)
         {

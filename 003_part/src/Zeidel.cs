@@ -66,8 +66,6 @@ class Zeidel:Gaus
 
         public void RUN_Zeidel(int menu)
         {
-            Zeidel z = new Zeidel();
-
           
             // The float literal is widened to double, so eps is close to 0.0001 but not exactly
             // equal.
@@ -116,9 +114,7 @@ class Zeidel:Gaus
             else
             {
                 n = InputDate(ref mas);
-                // Printing goes through a new instance z whose mas and n are empty, so it does not
-                // show the system just entered.
-                z.Output_system();
+                Output_system();
 
                 for (k = 0; k < n; k++)
                 {

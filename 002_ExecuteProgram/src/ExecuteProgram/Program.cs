@@ -124,7 +124,7 @@ namespace ExecuteProgram
                                 // a shorter result would throw IndexOutOfRangeException.
                                 for (i = 0; i <= menu.GetIter(); i++)
                                 {
-                                    Console.WriteLine("{0:f2} \t {1:f4}", eulerModified.GetResult()[0, i], eulerModified.GetResult()[0, i]);
+                                    Console.WriteLine("{0:f2} \t {1:f4}", eulerModified.GetResult()[0, i], eulerModified.GetResult()[1, i]);
                                 }
                                 break;
                             //Метод Эйлера - Коши (исправленый)
@@ -139,7 +139,7 @@ namespace ExecuteProgram
                                 eulerCorrected.Execute();
                                 for (i = 0; i < menu.GetIter(); i++)
                                 {
-                                    Console.WriteLine("{0:f2} \t {1:f4}", eulerCorrected.GetResult()[0, i], eulerCorrected.GetResult()[0, i]);
+                                    Console.WriteLine("{0:f2} \t {1:f4}", eulerCorrected.GetResult()[0, i], eulerCorrected.GetResult()[1, i]);
                                 }
                                 break;
                             //Метод Рунге-Кутта.
@@ -154,7 +154,7 @@ namespace ExecuteProgram
                                 runge.Execute();
                                 for (i = 0; i <= menu.GetIter(); i++)
                                 {
-                                    Console.WriteLine("{0:f2} \t {1:f4}", runge.GetResult()[0, i], runge.GetResult()[0, i]);
+                                    Console.WriteLine("{0:f2} \t {1:f4}", runge.GetResult()[0, i], runge.GetResult()[1, i]);
                                 }
                                 break;
                             case 5: break;
@@ -346,11 +346,10 @@ namespace ExecuteProgram
                                         {
                                             for (int j = 0; j < n + 1; j++)
                                             {
-                                                // Each of the n + 1 values in a row goes into matrix
-                                                // A, including the last one at column n. After that
-                                                // last one, one more line is read as that row's
-                                                // right-hand side, so each row takes n + 2 inputs.
-                                                zeidel.SetMassivA(i, j, Convert.ToDouble(Console.ReadLine()));
+                                                // The first n values in a row go into matrix A; the
+                                                // value at column n is that row's right-hand side.
+                                                if (j < n)
+                                                    zeidel.SetMassivA(i, j, Convert.ToDouble(Console.ReadLine()));
                                                 if (j == n)
                                                     zeidel.SetMassivB(i, Convert.ToDouble(Console.ReadLine()));
                                             }

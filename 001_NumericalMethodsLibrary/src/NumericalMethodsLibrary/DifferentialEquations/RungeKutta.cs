@@ -49,9 +49,10 @@ namespace NumericalMethodsLibrary.DifferentialEquations
                 k2 = function(x, y) * h;
                 y = y1 + k2 / 2;
                 k3 = function(x, y) * h;
-                // x now reaches the end of the step; the last slope uses the y shifted by k3/2,
-                // not by the full k3.
+                // x now reaches the end of the step; the last slope uses the y shifted by the
+                // full k3.
                 x += h / 2;
+                y = y1 + k3;
                 // Weights 1, 2, 2, 1 over 6.
                 y = y1 + (k1 + 2 * k2 + 2 * k3 + function(x, y) * h) / 6;
                 y1 = y;
