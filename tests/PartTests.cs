@@ -140,6 +140,26 @@ namespace Tests
         }
 
         [Fact]
+        public void NewtonCotesGivesTheIntegralForBothW()
+        {
+            List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(Program, "4", "2", ""), @"^  ([\d.]+)$");
+
+            Assert.Equal(5, rows.Count);
+            Assert.All(rows.Take(3), row => Assert.InRange(row[0], 0.0369953, 0.0370153));
+            Assert.All(rows.Skip(3), row => Assert.InRange(row[0], 0.0266838, 0.0267038));
+        }
+
+        [Fact]
+        public void BothMethodsStandBesideTheExactValue()
+        {
+            List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(Program, "4", "3", ""), @"^   ([\d.]+)   \t([\d.]+)     \t([\d.]+)$");
+
+            Assert.Equal(5, rows.Count);
+            Assert.All(rows.Take(3), row => Assert.All(row, value => Assert.InRange(value, 0.0369953, 0.0370153)));
+            Assert.All(rows.Skip(3), row => Assert.All(row, value => Assert.InRange(value, 0.0266838, 0.0267038)));
+        }
+
+        [Fact]
         public void ChordsCloseInOnTheRootFromTheLeftUntilTwoEstimatesAreWithinTheTolerance()
         {
             string output = ProgramRunner.Run(Program, "5", "1", "");
