@@ -129,20 +129,12 @@ namespace Tests
             Assert.Equal(new[] { 0.818, 1.727 }, ProgramRunner.Rows(output, @"^ X\d= (\S+)$").Select(row => row[0]));
         }
 
-        [Fact]
-        public void SimpsonGivesTheIntegralForBothW()
+        [Theory]
+        [InlineData("1")]
+        [InlineData("2")]
+        public void SimpsonAndNewtonCotesGiveTheIntegralForBothW(string method)
         {
-            List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(Program, "4", "1", ""), @"^  ([\d.]+)$");
-
-            Assert.Equal(5, rows.Count);
-            Assert.All(rows.Take(3), row => Assert.InRange(row[0], 0.0369953, 0.0370153));
-            Assert.All(rows.Skip(3), row => Assert.InRange(row[0], 0.0266838, 0.0267038));
-        }
-
-        [Fact]
-        public void NewtonCotesGivesTheIntegralForBothW()
-        {
-            List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(Program, "4", "2", ""), @"^  ([\d.]+)$");
+            List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(Program, "4", method, ""), @"^  ([\d.]+)$");
 
             Assert.Equal(5, rows.Count);
             Assert.All(rows.Take(3), row => Assert.InRange(row[0], 0.0369953, 0.0370153));
