@@ -15,7 +15,7 @@ namespace Tests
 
             newton.Execute(-5, 5, -3, 0.001);
 
-            Assert.InRange(newton.GetResult(), -1.4621, -1.4221);
+            Assert.InRange(newton.GetResult(), -1.4431, -1.4411);
         }
 
         [Fact]
@@ -25,7 +25,7 @@ namespace Tests
 
             hord.Execute(-5, 5, 3, 0.001);
 
-            Assert.InRange(hord.GetResult(), 2.4980, 2.5380);
+            Assert.InRange(hord.GetResult(), 2.5170, 2.5190);
         }
 
         [Fact]
@@ -69,7 +69,7 @@ namespace Tests
             hord.Execute();
 
             Assert.Equal(1, hord.Getj());
-            Assert.InRange(hord.GetResult()[0], 1.1665, 1.1865);
+            Assert.InRange(hord.GetResult()[0], 1.1764, 1.1766);
         }
 
         [Fact]

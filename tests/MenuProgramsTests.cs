@@ -51,22 +51,31 @@ namespace Tests
             Assert.Equal(new[] { 0.2, 2.6 }, rows[0]);
             Assert.Equal(new[] { 0.4, 4.0976 }, rows[1]);
             Assert.Equal(new[] { 1.0, 7.0615 }, rows[4]);
+
+            // From y(1) = 1 with h = 0.5: 1 + 0.5*f(1, 1) = 5, 5 + 0.5*f(1.5, 5) = 6.9375.
+            rows = ProgramRunner.Rows(ProgramRunner.Run(program, "1", "1", "1", "2", "1", "2", ""), Table);
+            Assert.Equal(new[] { new[] { 1.5, 5.0 }, new[] { 2.0, 6.9375 } }, rows);
         }
 
         [Theory]
-        [InlineData("ExecuteProgram")]
-        [InlineData("SystemLibrary")]
-        public void EulerModifiedFollowsTheSolution(string program)
+        [InlineData("ExecuteProgram", "2")]
+        [InlineData("ExecuteProgram", "3")]
+        [InlineData("SystemLibrary", "2")]
+        [InlineData("SystemLibrary", "3")]
+        public void ModifiedAndCorrectedEulerFollowHeunsRecurrence(string program, string method)
         {
-            AssertFollowsExact(ProgramRunner.Rows(ProgramRunner.Run(program, "1", "2", "0", "1", "1", "5", ""), Table), 6, 0.03);
-        }
+            List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(program, "1", method, "0", "1", "1", "5", ""), Table);
 
-        [Theory]
-        [InlineData("ExecuteProgram")]
-        [InlineData("SystemLibrary")]
-        public void EulerCorrectedFollowsTheSolution(string program)
-        {
-            AssertFollowsExact(ProgramRunner.Rows(ProgramRunner.Run(program, "1", "3", "0", "1", "1", "5", ""), Table), 5, 0.03);
+            // y(n+1) = y(n) + h*(f(x, y(n)) + f(x + h, y(n) + h*f(x, y(n))))/2 by hand:
+            // 1 + 0.1*(8 + f(0.2, 2.6)) = 2.5488, ..., 6.5764.
+            Assert.Equal(6, rows.Count);
+            Assert.Equal(new[] { 0.0, 1.0 }, rows[0]);
+            Assert.Equal(new[] { 0.2, 2.5488 }, rows[1]);
+            Assert.Equal(new[] { 1.0, 6.5764 }, rows[5]);
+
+            // From y(1) = 1 with h = 0.5: 1 + 0.25*(f(1, 1) + f(1.5, 5)) = 3.9688, then 5.9844.
+            rows = ProgramRunner.Rows(ProgramRunner.Run(program, "1", method, "1", "2", "1", "2", ""), Table);
+            Assert.Equal(new[] { new[] { 1.0, 1.0 }, new[] { 1.5, 3.9688 }, new[] { 2.0, 5.9844 } }, rows);
         }
 
         [Theory]
@@ -75,6 +84,20 @@ namespace Tests
         public void RungeKuttaMatchesTheSolution(string program)
         {
             AssertFollowsExact(ProgramRunner.Rows(ProgramRunner.Run(program, "1", "4", "0", "1", "1", "5", ""), Table), 6, 0.0002);
+
+            // Started from the solution's own value at 0.4.
+            AssertFollowsExact(ProgramRunner.Rows(ProgramRunner.Run(program, "1", "4", "0.4", "1", "3.9640", "3", ""), Table), 4, 0.0002);
+        }
+
+        [Theory]
+        [InlineData("ExecuteProgram")]
+        [InlineData("SystemLibrary")]
+        public void RungeKuttaTakesMoreThanAHundredSteps(string program)
+        {
+            List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(program, "1", "4", "0", "1", "1", "120", ""), Table);
+
+            Assert.Equal(121, rows.Count);
+            Assert.Equal(new[] { 1.0, 6.6178 }, rows[120]);
         }
 
         [Theory]
@@ -100,11 +123,31 @@ namespace Tests
         [InlineData("SystemLibrary")]
         public void GaussAsksAgainForTooManyEquationsAndPivotsPastAZeroDiagonal(string program)
         {
-            // 3*x2 = 6 and 2*x1 + x2 = 4: the first pivot is found off the diagonal, in another column.
-            string output = ProgramRunner.Run(program, "2", "1", "2", "51", "2", "0", "3", "6", "2", "1", "4", "");
+            // -3*x2 = -6 and -2*x1 + 0.4*x2 = -1.2: the largest entry, -3, is off the diagonal, in
+            // another column.
+            string output = ProgramRunner.Run(program, "2", "1", "2", "51", "2", "0", "-3", "-6", "-2", "0.4", "-1.2", "");
 
             Assert.Equal(1, ProgramRunner.Count(output, "Too large number of equalizations"));
             AssertSolution(new[] { 1.0, 2.0 }, ProgramRunner.Rows(output, Unknowns), 1e-9);
+        }
+
+        [Theory]
+        [InlineData("ExecuteProgram")]
+        [InlineData("SystemLibrary")]
+        public void GaussSolvesFiftyEquations(string program)
+        {
+            // x(i) = i: row i reads 2*x(i) + x(i+1) = 3i + 1, and the last row 2*x50 = 100.
+            List<string> lines = new List<string> { "2", "1", "2", "50" };
+            for (int i = 1; i <= 50; i++)
+                for (int j = 1; j <= 51; j++)
+                    lines.Add(j == i ? "2" : j == i + 1 && i < 50 ? "1" : j == 51 ? (i < 50 ? 3 * i + 1 : 100).ToString() : "0");
+            lines.Add("");
+
+            List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(program, lines.ToArray()), Unknowns);
+
+            Assert.Equal(50, rows.Count);
+            for (int i = 0; i < 50; i++)
+                Assert.InRange(rows[i][0], i + 1 - 1e-9, i + 1 + 1e-9);
         }
 
         [Theory]
@@ -156,18 +199,18 @@ namespace Tests
             List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(program, "3", "3", ""), Integral);
 
             Assert.Equal(5, rows.Count);
-            Assert.All(rows, row => Assert.InRange(row[0], 0.3542, 0.3742));
+            Assert.All(rows, row => Assert.Equal(0.3642, row[0]));
         }
 
         [Theory]
         [InlineData("ExecuteProgram")]
         [InlineData("SystemLibrary")]
-        public void ChordsFindTheRootToTheirCoarseTolerance(string program)
+        public void ChordsFindTheRoot(string program)
         {
             List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(program, "4", "1", ""), @"^ x = ([\d.]+)  iterations = \d+$");
 
             Assert.Single(rows);
-            Assert.InRange(rows[0][0], 1.1665, 1.1865);
+            Assert.Equal(1.1765, rows[0][0]);
         }
 
         [Theory]
@@ -178,7 +221,7 @@ namespace Tests
             List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(program, "4", "2", ""), @"^x= (-?[\d.]+)$");
 
             Assert.Single(rows);
-            Assert.InRange(rows[0][0], 1.1760, 1.1770);
+            Assert.Equal(1.1765, rows[0][0]);
         }
 
         [Theory]
@@ -198,13 +241,14 @@ namespace Tests
         [Theory]
         [InlineData("ExecuteProgram")]
         [InlineData("SystemLibrary")]
-        public void HalfDivisionFindsTheRootInBothBracketingIntervals(string program)
+        public void HalfDivisionFindsBothRootsInTheBracketingIntervals(string program)
         {
             List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(program, "4", "4", ""), Iterate);
 
             Assert.Equal(3, rows.Count);
             Assert.InRange(rows[0][0], 1.1755, 1.1775);
             Assert.InRange(rows[1][0], 1.1755, 1.1775);
+            Assert.InRange(rows[2][0], -1.1775, -1.1755);
         }
 
         [Theory]
@@ -217,7 +261,7 @@ namespace Tests
             List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(program, "5", method, "-5", "5", "1.5", "0.001", ""), Root);
 
             Assert.Single(rows);
-            Assert.InRange(rows[0][0], 1.9519, 1.9919);
+            Assert.InRange(rows[0][0], 1.9709, 1.9729);
         }
 
         [Theory]
@@ -247,8 +291,9 @@ namespace Tests
         [InlineData("SystemLibrary")]
         public void WrongItemsOfferARetryAndOneReturnsToTheMainMenu(string program)
         {
-            // Wrong main item, retry; Chebyshev; back to the main menu; wrong sub-menu item, go out.
-            string output = ProgramRunner.Run(program, "9", "1", "3", "2", "1", "1", "7", "2", "");
+            // Wrong main item, retry; Chebyshev; back to the main menu; wrong sub-menu item, Enter
+            // goes out.
+            string output = ProgramRunner.Run(program, "9", "1", "3", "2", "1", "1", "7", "", "");
 
             Assert.Equal(3, ProgramRunner.Count(output, "<-- MAIN MENU -->"));
             Assert.Equal(2, ProgramRunner.Count(output, "Such menu item does not exist"));

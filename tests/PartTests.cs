@@ -18,12 +18,12 @@ namespace Tests
         static readonly double[] Exact = { 1, 0.9744, 0.9222, 0.8808, 0.8818 };
 
         /// <summary>
-        /// Runs a differential-equation item on [0, 1], y(0) = 1, with 4 and 5 steps, and returns
-        /// the rows of its two tables.
+        /// Runs a differential-equation item on [begin, end], by default with 4 and 5 steps, and
+        /// returns the rows of its two tables.
         /// </summary>
-        static List<double[]>[] Tables(string method)
+        static List<double[]>[] Tables(string method, string begin = "0", string end = "1", string y0 = "1", string iter1 = "4")
         {
-            string[] parts = ProgramRunner.Run(Program, "1", method, "0", "1", "1", "4", "5", "").Split("   h = ");
+            string[] parts = ProgramRunner.Run(Program, "1", method, begin, end, y0, iter1, "5", "").Split("   h = ");
             return new[] { ProgramRunner.Rows(parts[1], Table), ProgramRunner.Rows(parts[2], Table) };
         }
 
@@ -38,17 +38,27 @@ namespace Tests
             return x * x * x + 20 * x - 10;
         }
 
+        // Each table's first row by hand, after one step from y(0) = 1 (h = 0.25, then 0.2) and from
+        // y(1) = 1 (h = 0.25): Euler y + h*f(x, y); Heun y + h*(f(x, y) + f(x + h, y + h*f(x, y)))/2.
         [Theory]
-        [InlineData("1", 5, 6)]
-        [InlineData("2", 5, 6)]
-        [InlineData("3", 4, 5)]
-        public void EulerMethodsFollowTheSolution(string method, int rows1, int rows2)
+        [InlineData("1", 1, 1, 1)]
+        [InlineData("2", 0.9766, 0.984, 1.0391)]
+        [InlineData("3", 0.9766, 0.984, 1.0391)]
+        public void EulerMethodsFollowTheSolution(string method, double first1, double first2, double fromOne)
         {
             List<double[]>[] tables = Tables(method);
 
-            Assert.Equal(rows1, tables[0].Count);
-            Assert.Equal(rows2, tables[1].Count);
-            AssertFollowsExact(tables[0], 0.03);
+            Assert.Equal(4, tables[0].Count);
+            Assert.Equal(5, tables[1].Count);
+            Assert.Equal(new[] { 0.25, first1 }, tables[0][0]);
+            Assert.Equal(new[] { 0.2, first2 }, tables[1][0]);
+            Assert.Equal(1, tables[1][4][0]);
+            AssertFollowsExact(tables[0], 0.04);
+
+            tables = Tables(method, "1", "2");
+            Assert.Equal(new[] { 1.25, fromOne }, tables[0][0]);
+            Assert.Equal(2, tables[0][3][0]);
+            Assert.Equal(1.2, tables[1][0][0]);
         }
 
         [Fact]
@@ -61,6 +71,11 @@ namespace Tests
             AssertFollowsExact(tables[0], 0.0002);
             Assert.Equal(1, tables[1][4][0]);
             Assert.InRange(tables[1][4][1], 0.8816, 0.8820);
+
+            // Started from the solution's own value at 0.5.
+            tables = Tables("4", "0.5", "1", "0.9222", "2");
+            Assert.Equal(new[] { 0.75, 1.0 }, tables[0].Select(row => row[0]));
+            AssertFollowsExact(tables[0], 0.0002);
         }
 
         [Fact]
@@ -83,14 +98,16 @@ namespace Tests
         {
             List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(Program, "2", "2", ""), @"^(\d+)   \t ([\d.]+)    \t ([\d.]+)$");
 
-            // From (1, 1) with step 0.0001, row 70 is t = 0.007. By Taylor's formula, with
-            // y1'' = 5*4 - 4 - 3 = 13 and y2'' = 2*4 + 4 + 3 = 15 at t = 0:
-            // y1 = 1 + 4t + 13t^2/2 = 1.02832 and y2 = 1 + 3t + 15t^2/2 = 1.02137.
-            Assert.True(rows.Count >= 71);
+            // From (1, 1), where y1' = 4, the step 0.0001 is halved until a step moves y1 by no
+            // more than 0.00001: six times, to 0.0001/64, which adds six rows to the 71. Row 70 is
+            // t = 70*0.0001/64. By Taylor's formula, with y1'' = 5*4 - 4 - 3 = 13 and
+            // y2'' = 2*4 + 4 + 3 = 15 at t = 0: y1 = 1 + 4t + 13t^2/2 and y2 = 1 + 3t + 15t^2/2.
+            double t = 70 * 0.0001 / 64;
+            Assert.Equal(77, rows.Count);
             Assert.Equal(new double[] { 0, 1, 1 }, rows[0]);
             Assert.Equal(70, rows[70][0]);
-            Assert.InRange(rows[70][1], 1.02831, 1.02833);
-            Assert.InRange(rows[70][2], 1.02136, 1.02138);
+            Assert.InRange(rows[70][1], 1 + 4 * t + 6.5 * t * t - 0.000006, 1 + 4 * t + 6.5 * t * t + 0.000006);
+            Assert.InRange(rows[70][2], 1 + 3 * t + 7.5 * t * t - 0.000006, 1 + 3 * t + 7.5 * t * t + 0.000006);
         }
 
         [Fact]
@@ -104,12 +121,28 @@ namespace Tests
         [Fact]
         public void GaussAsksAgainForTooManyEquationsAndPivotsPastAZeroDiagonal()
         {
-            // 3*x2 = 6 and 2*x1 + x2 = 4: the first pivot is found off the diagonal, in another column.
-            string output = ProgramRunner.Run(Program, "3", "1", "2", "51", "2", "0", "3", "6", "2", "1", "4", "");
+            // -3*x2 = -6 and -2*x1 + 0.4*x2 = -1.2: the largest entry, -3, is off the diagonal, in
+            // another column.
+            string output = ProgramRunner.Run(Program, "3", "1", "2", "51", "2", "0", "-3", "-6", "-2", "0.4", "-1.2", "");
 
             Assert.Equal(1, ProgramRunner.Count(output, "Слишком большое число уравнений"));
-            Assert.Contains(" 0*x1 + 3*x2 = 6;", output);
+            Assert.Contains(" 0*x1 - 3*x2 = -6;\n\n -2*x1 + 0.4*x2 = -1.2;", output);
             Assert.Equal(new[] { 1.0, 2.0 }, ProgramRunner.Rows(output, @"^ x\d= (\S+)$").Select(row => Math.Round(row[0], 9)));
+        }
+
+        [Fact]
+        public void GaussSolvesFiftyEquations()
+        {
+            // x(i) = i: row i reads 2*x(i) + x(i+1) = 3i + 1, and the last row 2*x50 = 100.
+            List<string> lines = new List<string> { "3", "1", "2", "50" };
+            for (int i = 1; i <= 50; i++)
+                for (int j = 1; j <= 51; j++)
+                    lines.Add(j == i ? "2" : j == i + 1 && i < 50 ? "1" : j == 51 ? (i < 50 ? 3 * i + 1 : 100).ToString() : "0");
+            lines.Add("");
+
+            List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(Program, lines.ToArray()), @"^ x\d+= (\S+)$");
+
+            Assert.Equal(Enumerable.Range(1, 50).Select(i => (double)i), rows.Select(row => Math.Round(row[0], 9)));
         }
 
         [Fact]
@@ -129,16 +162,27 @@ namespace Tests
             Assert.Equal(new[] { 0.818, 1.727 }, ProgramRunner.Rows(output, @"^ X\d= (\S+)$").Select(row => row[0]));
         }
 
+        [Fact]
+        public void SeidelReportsASystemOnWhichItDiverges()
+        {
+            // x1 + 2*x2 = 3 and 2*x1 + x2 = 3: each sweep multiplies the error by 4.
+            string output = ProgramRunner.Run(Program, "3", "2", "2", "2", "1", "2", "3", "2", "1", "3", "");
+
+            Assert.Contains("Solution not found.", output);
+            Assert.DoesNotContain("Solution found.", output);
+        }
+
         [Theory]
-        [InlineData("1")]
-        [InlineData("2")]
-        public void SimpsonAndNewtonCotesGiveTheIntegralForBothW(string method)
+        [InlineData("1", 0.000001)]
+        [InlineData("2", 0.00001)]
+        public void SimpsonAndNewtonCotesGiveTheIntegralForBothW(string method, double tolerance)
         {
             List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(Program, "4", method, ""), @"^  ([\d.]+)$");
 
+            // Simpson is asked for 1e-6.
             Assert.Equal(5, rows.Count);
-            Assert.All(rows.Take(3), row => Assert.InRange(row[0], 0.0369953, 0.0370153));
-            Assert.All(rows.Skip(3), row => Assert.InRange(row[0], 0.0266838, 0.0267038));
+            Assert.All(rows.Take(3), row => Assert.InRange(row[0], 0.0370053 - tolerance, 0.0370053 + tolerance));
+            Assert.All(rows.Skip(3), row => Assert.InRange(row[0], 0.0266938 - tolerance, 0.0266938 + tolerance));
         }
 
         [Fact]
@@ -190,12 +234,12 @@ namespace Tests
         }
 
         [Fact]
-        public void HalfDivisionFindsTheRootInItsInterval()
+        public void HalfDivisionFindsTheRootInEachInterval()
         {
             List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(Program, "5", "4", ""), Iterate);
 
             Assert.Equal(3, rows.Count);
-            Assert.InRange(rows[0][0], 0.4930, 0.4950);
+            Assert.All(rows, row => Assert.InRange(row[0], 0.4930, 0.4950));
         }
 
         [Fact]
@@ -228,12 +272,13 @@ namespace Tests
         [Fact]
         public void WrongItemsOfferARetryAndOneReturnsToTheMainMenu()
         {
-            // Wrong main item, retry; Simpson; back to the main menu; wrong sub-menu item, go out.
-            string output = ProgramRunner.Run(Program, "9", "1", "4", "1", "1", "1", "9", "2", "");
+            // Wrong main item, retry; Simpson; back to the main menu; wrong sub-menu item, Enter goes
+            // out.
+            string output = ProgramRunner.Run(Program, "9", "1", "4", "1", "1", "1", "9", "", "");
 
             Assert.Equal(3, ProgramRunner.Count(output, "<-- MAIN MENU -->"));
             Assert.Equal(2, ProgramRunner.Count(output, "Such menu item does not exist"));
-            Assert.Equal(3, ProgramRunner.Count(output, "  0.03700331"));
+            Assert.Equal(3, ProgramRunner.Count(output, "  0.03700524"));
             Assert.Equal(2, ProgramRunner.Count(output, "For exit press < ENTER >"));
         }
     }

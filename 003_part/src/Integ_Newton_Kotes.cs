@@ -45,7 +45,7 @@ class Integ_Newton_Kotes: Integral_Simpson
 				                  Math.Exp(2 * (a + h)) * po1(a + h / 2, a + h, w, -1, 1)) / 4;
 			if ((Math.Abs(b - c - d) > eps * h) && (h >= minH))
 			{ h /= 2; b = c; }
-			else { sum += c + d; a += h; if ((b - c - d) < eps * h / 15) h *= 2;
+			else { sum += c + d; a += h; if (Math.Abs(b - c - d) < eps * h / 15) h *= 2;
 				if (a + h > right) h = right - a;
 				b = h * (Math.Exp(2 * a) * po1(a, a + h, w, 1, -1) + 
 						Math.Exp(2 * (a + h)) * po1(a, a + h, w, -1, 1)) / 2;
@@ -64,7 +64,7 @@ class Integ_Newton_Kotes: Integral_Simpson
 				                  Math.Sin(a + h) * po2(a + h / 2, a + h, w, -1, 1)) / 4;
 			if ((Math.Abs(b - c - d) > eps * h) && (h >= minH))
 			{ h /= 2; b = c; }
-			else { sum += c + d; a += h; if ((b - c - d) < eps * h / 15) h *= 2;
+			else { sum += c + d; a += h; if (Math.Abs(b - c - d) < eps * h / 15) h *= 2;
 				if (a + h > right) h = right - a;
 				b = h * (-Math.Sin(a) * po2(a, a + h, w, 1, -1) - 
 						       Math.Sin(a + h) * po2(a, a + h, w, -1, 1)) / 2;

@@ -33,9 +33,9 @@ class Integral_Simpson
 			d = h * (f(a + h / 2, w) + 4 * f(a + 3 * h / 4, w) + f(a + h, w)) / 12;
 			// Halve the step when the halves disagree by more than the share, unless h is already
 			// below minH.
-			if (((b - c - d) > eps * h) && (h >= minH))
+			if ((Math.Abs(b - c - d) > eps * h) && (h >= minH))
 			{ h /= 2; b = c; }
-			else { sum += c + d; a += h; if ((b - c - d) < eps * h / 15) h *= 2;
+			else { sum += c + d; a += h; if (Math.Abs(b - c - d) < eps * h / 15) h *= 2;
 				// Trims the last step so it ends exactly at right.
 				if (a + h > right) h = right - a;
 				b = h * (f(a, w) + 4 * f(a + h / 2, w) + f(a + h, w)) / 6;

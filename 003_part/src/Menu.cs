@@ -147,19 +147,18 @@ class Menu
 	}
 
 	/// <summary>
-	/// Values are read as integers and stored as doubles, so fractional input throws instead of
-	/// being accepted.
+	/// The bounds and the initial value are read as doubles, the step counts as integers.
 	/// </summary>
 	public void Menu1()       
 	{
 		Console.WriteLine("Enter an interval");
 		Console.Write("begin = ");
-		a = Convert.ToInt32(Console.ReadLine());
+		a = Convert.ToDouble(Console.ReadLine());
 		Console.Write("end = ");
-		b = Convert.ToInt32(Console.ReadLine());
+		b = Convert.ToDouble(Console.ReadLine());
 		Console.WriteLine("Enter the initial value of function");
 		Console.Write(" y(0)= ");
-		f0 = Convert.ToInt32(Console.ReadLine());
+		f0 = Convert.ToDouble(Console.ReadLine());
 		Console.WriteLine("Enter iteration of laying out");
 		Console.Write("iteration 1 = ");
 		iter1 = Convert.ToInt32(Console.ReadLine());

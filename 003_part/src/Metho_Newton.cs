@@ -74,8 +74,7 @@ class Metho_Newton
 		}
 		while (Math.Abs(xk - x0) > Math.Sqrt(Math.Abs(2 * epsilon * m / M)));
 
-		// Prints x0, the iterate before the final step, not xk.
-		Console.WriteLine("\n Value of root: {0}", x0);
+		Console.WriteLine("\n Value of root: {0}", xk);
 
 
 	}

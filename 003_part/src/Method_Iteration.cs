@@ -22,7 +22,7 @@ class Method_Iteration : Metho_Newton
 			if (Math.Abs(xk - x0) < epsilon) { break; }
 			x0 = xk;
 
-		} while (Math.Abs(Left - x0) > epsilon && Math.Abs(Right - x0) > epsilon);
+		} while (x0 - Left > epsilon && Right - x0 > epsilon);
 
 		Console.WriteLine("\n Value o root: {0}", xk);
 	}

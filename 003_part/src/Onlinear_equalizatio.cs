@@ -100,16 +100,15 @@ class onlinear_equalizatio
 	}
 
 	/// <summary>
-	/// The loop runs only while successive estimates are already within Delta, so an initial step
-	/// larger than Delta prints the first estimate directly.
+	/// Steps on from x0 until successive estimates are within Delta.
 	/// </summary>
 	public void Kas(double x0)
 	{
 		var x_1 = x0 - Fr(x0) / Fsh(x0);
-		while (Math.Abs(x_1 - x0) <= Delta)
+		while (Math.Abs(x_1 - x0) > Delta)
 		{
+			x0 = x_1;
 			x_1 = x0 - Fr(x0) / Fsh(x0);
-			if (Math.Abs(x_1 - x0) > Delta) x0 = x_1;
 		}
 
 		Console.WriteLine("\nx= {0:f4}", x_1);

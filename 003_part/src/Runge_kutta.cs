@@ -25,7 +25,8 @@ class Runge_kutta : Euler_corrected
         double h = (end - begin) / iter1;
 
         y1 = y0;
-        y = 0;
+        y = y0;
+        x = begin;
 
         Console.WriteLine("   h = {0:0.##}", h);
 
@@ -68,9 +69,8 @@ class Runge_kutta : Euler_corrected
         double h = (end - begin) / iter2;
 
         y1 = y0;
-        y = 0;
-        // Work2 starts at 0 rather than begin, while Work1 keeps whatever x was left in the field.
-        x = 0;
+        y = y0;
+        x = begin;
 
         Console.WriteLine("\n   h = {0:0.##}", h);
 

@@ -29,7 +29,8 @@ public class Euler_Simple
         double h = (end - begin) / iter1;
 
         y1 = y0;
-        y = 0;
+        y = y0;
+        x = begin;
 
         Console.WriteLine("   h = {0:0.##}", h);
 
@@ -37,20 +38,16 @@ public class Euler_Simple
 
         Console.WriteLine("---------------");
 
-        // The loop runs iter1 + 1 times and prints only after each update, so the starting value
+        // The loop runs iter1 times and prints each point after its step, so the starting value
         // y0 never appears in the table.
-        for (int i = 0; i <= iter1; i++)
+        for (int i = 0; i < iter1; i++)
         {
-            // The slope uses y, which is 0 on the first pass rather than y0, and x starts from the
-            // field's current value, not from begin.
             y = y1 + h * function(x, y);
 
            y1 = y;
 
-            Console.WriteLine("{0:0.##} \t {1:0.####}", x, y1);
+            Console.WriteLine("{0:0.##} \t {1:0.####}", x + h, y1);
 
-            // x is never reset to begin here, so a second call to Work1 starts where the previous
-            // call stopped.
             x += h;
         }
     }
@@ -61,10 +58,8 @@ public class Euler_Simple
     {
         double h = (end - begin) / iter2;
         y1 = y0;
-        y = 0;
-        // Unlike Work1, x is reset, but to 0 rather than begin, so the table is correct only when
-        // begin is 0.
-        x = 0;
+        y = y0;
+        x = begin;
 
         Console.WriteLine("\n   h = {0:0.##}", h);
 
@@ -72,12 +67,12 @@ public class Euler_Simple
 
         Console.WriteLine("---------------");
 
-        for (int i = 0; i <= iter2; i++)
+        for (int i = 0; i < iter2; i++)
         {
             y = y1 + h * function(x, y);
             y1 = y;
 
-            Console.WriteLine("{0:0.##}\t {1:0.####}", x, y1);
+            Console.WriteLine("{0:0.##}\t {1:0.####}", x + h, y1);
 
             x += h;
         }
@@ -109,7 +104,8 @@ public class Euler_modified : Euler_Simple
         double h = (end - begin) / iter1;
 
         y1 = y0;
-        y = 0;
+        y = y0;
+        x = begin;
 
         Console.WriteLine("   h = {0:0.##}", h);
 
@@ -117,36 +113,31 @@ public class Euler_modified : Euler_Simple
 
         Console.WriteLine("---------------");
 
-        for (int i = 0; i <= iter1; i++)
+        for (int i = 0; i < iter1; i++)
         {
 
             // f1 is the slope at the start of the step; y then becomes the Euler prediction.
             f1 = function(x, y);
             y += f1 * h;
 
-            // The corrector averages f1 with the slope at the prediction, but both are taken at
-            // the same x because x is advanced only afterwards.
-            y = y1 + h * (f1 + function(x, y)) / 2;
+            // The corrector averages f1 with the slope at the prediction, at the end of the step.
+            y = y1 + h * (f1 + function(x + h, y)) / 2;
 
            y1 = y;
 
-            Console.WriteLine("{0:0.##} \t {1:0.####}", x, y1);
+            Console.WriteLine("{0:0.##} \t {1:0.####}", x + h, y1);
 
             x += h;
         }
     }
 
-    /// <summary>
-    /// This override repeats the plain Euler step from the base class, so only the iter1 table uses
-    /// the modified method.
-    /// </summary>
     public override void Work2()
     {
         double h = (end - begin) / iter2;
 
         y1 = y0;
-        y = 0;
-        x = 0;
+        y = y0;
+        x = begin;
 
         Console.WriteLine("\n   h = {0:0.##}", h);
 
@@ -154,12 +145,14 @@ public class Euler_modified : Euler_Simple
 
         Console.WriteLine("---------------");
 
-        for (int i = 0; i <= iter2; i++)
+        for (int i = 0; i < iter2; i++)
         {
-            y = y1 + h * function(x, y);
+            f1 = function(x, y);
+            y += f1 * h;
+            y = y1 + h * (f1 + function(x + h, y)) / 2;
             y1 = y;
 
-            Console.WriteLine("{0:0.##}\t {1:0.####}", x, y1);
+            Console.WriteLine("{0:0.##}\t {1:0.####}", x + h, y1);
 
             x += h;
         }
@@ -170,8 +163,7 @@ public class Euler_modified : Euler_Simple
 }
 
 /// <summary>
-/// Same steps as the modified method, but the loops run exactly iter1 or iter2 times instead of one
-/// extra pass.
+/// Same steps as the modified method.
 /// </summary>
 public class Euler_corrected : Euler_modified
 {
@@ -189,7 +181,8 @@ public class Euler_corrected : Euler_modified
         double h = (end - begin) / iter1;
 
         y1 = y0;
-        y = 0;
+        y = y0;
+        x = begin;
 
         Console.WriteLine("   h = {0:0.##}", h);
 
@@ -197,19 +190,18 @@ public class Euler_corrected : Euler_modified
 
         Console.WriteLine("---------------");
 
-        // The strict < gives iter1 steps; for h = (end - begin) / iter1 the last printed x is end
-        // - h, since x is advanced after printing.
+        // The strict < gives iter1 steps; for h = (end - begin) / iter1 the last printed x is end.
         for (int i = 0; i < iter1; i++)
         {
 
             f1 = function(x, y);
             y += f1 * h;
 
-            y = y1 + h * (f1 + function(x, y)) / 2;
+            y = y1 + h * (f1 + function(x + h, y)) / 2;
 
            y1 = y;
 
-            Console.WriteLine("{0:0.##} \t {1:0.####}", x, y1);
+            Console.WriteLine("{0:0.##} \t {1:0.####}", x + h, y1);
 
             x += h;
         }
@@ -220,8 +212,8 @@ public class Euler_corrected : Euler_modified
         double h = (end - begin) / iter2;
 
         y1 = y0;
-        y = 0;
-        x = 0;
+        y = y0;
+        x = begin;
 
         Console.WriteLine("\n   h = {0:0.##}", h);
 
@@ -232,10 +224,12 @@ public class Euler_corrected : Euler_modified
         for (int i = 0; i < iter2; i++)
         {
 
-            y = y1 + h * function(x, y);
+            f1 = function(x, y);
+            y += f1 * h;
+            y = y1 + h * (f1 + function(x + h, y)) / 2;
             y1 = y;
 
-            Console.WriteLine("{0:0.##}\t {1:0.####}", x, y1);
+            Console.WriteLine("{0:0.##}\t {1:0.####}", x + h, y1);
 
             x += h;
 
@@ -395,10 +389,9 @@ class WORK
                                     Console.WriteLine("{0:0.##}   \t {1:0.#####}    \t {2:0.#####}", A1, Y2[0, A1], Y2[1, A1]);
                                     h2.Runge_Kutt(h, Y);
                                     Y2[0, A1 + 1] = Y[0]; Y2[1, A1 + 1] = Y[1];
-                                    // Convert.ToInt32 rounds the change to a whole number, so the
-                                    // step is halved only when one step moves Y[0] by at least 1
-                                    // (0.5 may round either way).
-                                    while (Convert.ToInt32(Y2[0, A1 + 1] - Y2[0, A1]) > eps)
+                                    // The step is halved while one step moves Y[0] by more than
+                                    // eps.
+                                    while (Math.Abs(Y2[0, A1 + 1] - Y2[0, A1]) > eps)
                                     {
                                         h /= 2;
                                         point += 1;
@@ -565,8 +558,8 @@ class WORK
                             {
                                 Console.WriteLine("\n    Method half-note division");
                                 online.Poll(0, 1.5f, 0.001f);
-                                online.Poll(1, 2, 0.001f);
-                                online.Poll(5, 6, 0.001f);
+                                online.Poll(0, 1, 0.001f);
+                                online.Poll(-1, 1, 0.001f);
                             }
                             break;
                         case 5: break;
@@ -594,7 +587,7 @@ class WORK
                                 Metho_Newton Newton = new Metho_Newton(a, b, c, d);
                                 Console.WriteLine("\n    Method of Newton");
                                 Console.WriteLine("\n Calculations take a place for the function such kind:");
-                                Console.WriteLine("\n   f ( x ) = a * x ^ 2 + b * x ^ 2 + c * x + d");
+                                Console.WriteLine("\n   f ( x ) = a * x ^ 3 + b * x ^ 2 + c * x + d");
 
 
                                 Console.WriteLine("  a= {0:f4}", a);
@@ -623,7 +616,7 @@ class WORK
 
                                 Console.WriteLine("\n Calculations take a place for the function such kind:");
 
-                                Console.WriteLine("\n   f ( x ) = a * x ^ 2 + b * x ^ 2 + c * x + d\n");
+                                Console.WriteLine("\n   f ( x ) = a * x ^ 3 + b * x ^ 2 + c * x + d\n");
 
                                 Console.WriteLine("  a= {0:f4}", a);
                                 Console.WriteLine("  b= {0:f4}", b);
@@ -672,7 +665,7 @@ class WORK
         if (wrongItem)
         {
             Console.WriteLine("Such menu item does not exist"); Console.WriteLine("You wish to prolong a choice <1> or finish and go out <2>");
-            Console.Write("Your decision => "); ExitPos = Convert.ToInt32(Console.ReadLine());
+            Console.Write("Your decision => "); int.TryParse(Console.ReadLine(), out ExitPos);
 
             if (ExitPos == 1) continue;
         }

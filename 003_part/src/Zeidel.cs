@@ -45,23 +45,22 @@ class Zeidel:Gaus
 
                 // d keeps the largest change of any component in the sweep; iteration stops when
                 // it is below e.
-                if (Math.Abs(R - x[k]) > d)
-                    d = Math.Abs(R - x[k]);
+                d = Math.Max(d, Math.Abs(R - x[k]));
 
             }
 
     
             nIter++;
         }
-        while (d >= e);
+        // Gives up after 1000 sweeps, or when a diverging sweep has made the change NaN.
+        while (d >= e && nIter < 1000);
 
 
    
         Console.WriteLine("\n Number of Iterations: {0}", nIter);
 
       
-        // Always returns 1, so the "Solution not found" branch is never taken.
-        return 1;
+        return d < e ? 1 : 0;
     }
 
         public void RUN_Zeidel(int menu)

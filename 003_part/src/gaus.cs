@@ -49,10 +49,8 @@ public class Gaus
                     while (j < n)
                     {
                    
-                        // Entries are rounded to whole numbers before comparing, with sign kept,
-                        // so 0.4 and 0.3 count as equal and a large negative entry is never
-                        // picked.
-                        if (Convert.ToInt32(mas[ak, al]) < Convert.ToInt32(mas[i, j]))
+                        // Entries are compared by their absolute values.
+                        if (Math.Abs(mas[ak, al]) < Math.Abs(mas[i, j]))
                         {
                             ak = i;
                             al = j;
@@ -166,10 +164,10 @@ public class Gaus
                         if (j != n)
                         {
                             k++;
-                            Console.Write(" {0}*x{1}", mas[i, j], k);
+                            Console.Write(" {0}*x{1}", j == 0 ? mas[i, j] : Math.Abs(mas[i, j]), k);
 
                             if (j != n - 1)
-                                if (mas[i, j] >= 0)
+                                if (mas[i, j + 1] >= 0)
                                     Console.Write(" +");
                                 else
                                     Console.Write(" -");
@@ -233,9 +231,7 @@ public class Gaus
 
           
 
-            // Fills n + 1 entries of otv, so n may be at most 49 here even though input accepts
-            // 50.
-            for (i = 0; i < n + 1; i++)
+            for (i = 0; i < n; i++)
             {
                 otv[i] = i;
             }
@@ -245,12 +241,11 @@ public class Gaus
            
                 glavelem(k, mas, n, otv);
            
-                // A pivot near zero is only reported, and elimination carries on, so the division
-                // below can yield infinities or NaN.
+                // A pivot near zero means there is no single solution, and nothing more is printed.
                 if (Math.Abs(mas[k, k]) < 0.0001)
                 {
                     Console.WriteLine("\nСистема не имеет единственного решения");
-                   
+                    return;
                 }
 
            

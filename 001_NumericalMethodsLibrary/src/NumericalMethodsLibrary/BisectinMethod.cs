@@ -19,6 +19,7 @@ namespace NumericalMethodsLibrary
             }
 
             public void Execute(double Left, double Right, double epsilon) {
+                blnError = false;
                 do {
                     c = ((Left + Right) / 2);
                     // Keep the half where f(Left) and f(c) have opposite signs.

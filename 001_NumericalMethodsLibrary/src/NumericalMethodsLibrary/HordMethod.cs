@@ -41,8 +41,7 @@ namespace NumericalMethodsLibrary {
                     xk = xl;
                 }
                 while (Math.Abs(xk - x0) > Math.Sqrt(Math.Abs(2 * epsilon * m / M)));
-                // As in NewtonMethod, the iterate before the last step is kept.
-                result = x0;
+                result = xk;
                 return 1;
             }
 

@@ -33,7 +33,7 @@ namespace NumericalMethodsLibrary
             {
                 x = 0;// начальное приближение итерационного процесса
                 double var;
-                double e = 1; // точность вычислений
+                double e = 0.0001; // точность вычислений
                 // An endpoint where f is exactly zero fails this test, so that root is not
                 // recorded.
                 if (f(xa)*f(xb)>=0) return 0; // проверка выполнения достаточного условия сходимости метода
@@ -49,7 +49,7 @@ namespace NumericalMethodsLibrary
                         if (f(x)*f(xa)>0) xa = x; //- это xn
                         else xb = x; //- это x0
                         // iter counts the chord steps until two successive approximations differ
-                        // by at most e = 1.
+                        // by at most e.
                         iter = iter + 1;
                     }
                     while (Math.Abs(x - var) > e); // проверка выполнения условия окончания итерационного процесса (3.32)

@@ -24,7 +24,7 @@ namespace NumericalMethodsLibrary {
 
             public object Execute(double Left, double Right, double x0, double epsilon) {
                 // Ends when a step is shorter than epsilon, or when x0 comes within epsilon of
-                // Left or Right.
+                // Left or Right or leaves the segment.
                 do {
                     xk = g(x0);
                     if (Math.Abs(xk - x0) < epsilon) {
@@ -32,7 +32,7 @@ namespace NumericalMethodsLibrary {
                     }
                     x0 = xk;
                 }
-                while ((Math.Abs(Left - x0) > epsilon) && (Math.Abs(Right - x0) > epsilon));
+                while ((x0 - Left > epsilon) && (Right - x0 > epsilon));
                 // xk is stored even when the loop stops at a bound.
                 result = xk;
                 return 1;

@@ -39,8 +39,7 @@ namespace NumericalMethodsLibrary
                     xk = x0 - (funtion(x0) / df(x0));
                 }
                 while (Math.Abs(xk - x0) > Math.Sqrt( Math.Abs(2 * epsilon * m / M) ) );
-                // Stores the iterate before the last step, not xk.
-                result = x0;
+                result = xk;
                 return 1;
             }
 

@@ -137,7 +137,7 @@ namespace ExecuteProgram
                                 Console.WriteLine("x \t y ");
                                 Console.WriteLine("---------------");
                                 eulerCorrected.Execute();
-                                for (i = 0; i < menu.GetIter(); i++)
+                                for (i = 0; i <= menu.GetIter(); i++)
                                 {
                                     Console.WriteLine("{0:f2} \t {1:f4}", eulerCorrected.GetResult()[0, i], eulerCorrected.GetResult()[1, i]);
                                 }
@@ -218,9 +218,8 @@ namespace ExecuteProgram
                                         Console.WriteLine();
                                         for (i = 0; i < 4; i++)
                                         {
-                                            // The index is printed from 0, so x0 here is the x1 of
-                                            // the printed equations.
-                                            Console.WriteLine(" x{0:0.##}= {1}", i, gaus.GetResult()[i]);
+                                            // Numbered from 1, as in the printed equations.
+                                            Console.WriteLine(" x{0:0.##}= {1}", i + 1, gaus.GetResult()[i]);
                                         }
                                         break;
                                     case 2:
@@ -257,7 +256,7 @@ namespace ExecuteProgram
                                         Console.WriteLine();
                                         for (i = 0; i < n; i++)
                                         {
-                                            Console.WriteLine(" x{0:0.##}= {1}", i, gaus.GetResult()[i]);
+                                            Console.WriteLine(" x{0:0.##}= {1}", i + 1, gaus.GetResult()[i]);
                                         }
                                         break;
                                     default:
@@ -319,7 +318,7 @@ namespace ExecuteProgram
                                             Console.WriteLine("Solution found.");
                                             for (i = 0; i < 4; i++)
                                             {
-                                                Console.WriteLine(" x{0:0.##}= {1}", i, zeidel.GetResult()[i]);
+                                                Console.WriteLine(" x{0:0.##}= {1}", i + 1, zeidel.GetResult()[i]);
                                             }
                                             Console.WriteLine();
                                             Console.WriteLine(" Number of Iterations: {0}", zeidel.GetIteration());
@@ -362,7 +361,7 @@ namespace ExecuteProgram
                                             Console.WriteLine("Solution found.");
                                             for (i = 0; i < n; i++)
                                             {
-                                                Console.WriteLine(" x{0:f1}= {1}", i, zeidel.GetResult()[i]);
+                                                Console.WriteLine(" x{0:0.##}= {1}", i + 1, zeidel.GetResult()[i]);
                                             }
                                             Console.WriteLine();
                                             Console.WriteLine(" Number of Iterations: {0}", zeidel.GetIteration());
@@ -373,6 +372,10 @@ namespace ExecuteProgram
                                         wrongItem = true;
                                         break;
                                 }
+                                break;
+                            case 3: break;
+                            default:
+                                wrongItem = true;
                                 break;
                         }
                         break;
@@ -500,7 +503,7 @@ namespace ExecuteProgram
                                 Console.WriteLine();
                                 Console.WriteLine("{0:f4}   => iterate {1}", halfdivision.GetResult()[0], halfdivision.GetResIter()[0]);
                                 Console.WriteLine();
-                                halfdivision.Execute(5, 6, 0.001f);
+                                halfdivision.Execute(-2, -1, 0.001f);
                                 Console.WriteLine();
                                 Console.WriteLine("{0:f4}   => iterate {1}", halfdivision.GetResult()[0], halfdivision.GetResIter()[0]);
                                 Console.WriteLine();
@@ -643,8 +646,7 @@ namespace ExecuteProgram
                     Console.WriteLine("Such menu item does not exist");
                     Console.WriteLine("You wish to prolong a choice <1> or finish and go out <2>");
                     Console.Write("Your decision => ");
-                    // Text that is not a whole number makes Convert.ToInt32 throw here as well.
-                    passnumber = Convert.ToInt32(Console.ReadLine());
+                    int.TryParse(Console.ReadLine(), out passnumber);
                     if (passnumber == 1)
                     {
                         again = true;

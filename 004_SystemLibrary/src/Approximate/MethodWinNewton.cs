@@ -54,8 +54,7 @@ namespace System.Library.Approximate
 
             } while (Math.Abs(xk - x0) > Math.Sqrt(Math.Abs(2.0 * epsilon * m / M)));
 
-            // The stored result is the previous iterate x0, not the last computed xk.
-            result = x0;
+            result = xk;
             return 1;//Perfectly!
         }
 
@@ -88,7 +87,7 @@ namespace System.Library.Approximate
                 if (Math.Abs(xk - x0) < epsilon) break;
                 x0 = xk;
 
-            } while (Math.Abs(Left - x0) > epsilon && Math.Abs(Right - x0) > epsilon);
+            } while (x0 - Left > epsilon && Right - x0 > epsilon);
 
             result = xk;
             return 1;
@@ -110,6 +109,7 @@ namespace System.Library.Approximate
 
         public object Execute(double Left, double Right, double epsilon)
         {
+            blnError = false;
 
             do
             {
@@ -182,7 +182,7 @@ namespace System.Library.Approximate
 
             } while (Math.Abs(xk - x0) > Math.Sqrt(Math.Abs(2.0 * epsilon * m / M)));
 
-            result = x0;
+            result = xk;
             return 1;//Perfectly!
         }
     }

@@ -21,7 +21,7 @@ namespace System.Library.DirrefentialEquations
 		}
 
 		/// <summary>
-		/// Row 0 holds x and row 1 holds y. With 100 columns, step indices must stay below 100.
+		/// Row 0 holds x and row 1 holds y, in iter+1 columns.
 		/// </summary>
 		protected double [,] result = new double [2,100];
 
@@ -31,6 +31,7 @@ namespace System.Library.DirrefentialEquations
 			this.end=end;  
 			this.y0=y0;
 			this.iter=iter;
+			result = new double [2,(int)iter+1];
 		}
 		public virtual object Execute()  // Virtue
 		{
@@ -38,11 +39,11 @@ namespace System.Library.DirrefentialEquations
 			double h=(end-begin)/iter;  // h = ((end-begin)/iter)
 			y1=y0;
 			y = 0;
-			// Steps from the field x, which is 0 on a new object. Each stored point is taken after
-			// its step, so slot 0 holds x = h.
+			x=begin;
+			// Each stored point is taken after its step, so slot 0 holds x = begin + h.
 			for(int i=0; i < iter; i++)
 			{
-				y=y1+h*function(x,y);
+				y=y1+h*function(x,y1);
 				y1=y;
 				x+=h;
 				result[0,i] = x;
@@ -69,17 +70,17 @@ namespace System.Library.DirrefentialEquations
 		{
 			double h=(end-begin)/iter;
 			y1=y0;
-			x= 0;
+			x= begin;
 			result[0,0] = x;
 			result[1,0] = y1;
 			// Slot 0 already holds the start point, so steps fill slots 1..iter, which is iter+1
 			// points in total.
 			for(int i=1; i <= iter ; i++)
 			{
-				f1=function(x,y);
+				f1=function(x,y1);
 				x=x+h;
 				// Predictor: a full Euler step using the slope at the start of the step.
-				y=y+f1*h;
+				y=y1+f1*h;
 				// Corrector: averages the start slope and the slope at the predicted point, then
 				// advances from y1.
 				y=y1+h*(f1+function(x,y))/2;
@@ -106,15 +107,15 @@ namespace System.Library.DirrefentialEquations
 			double h=(end-begin)/iter;
 
 			y1 = y0;
-			
+			x = begin;
 			// The loop runs iter+1 times, and each slot records the point before that step is
 			// taken.
 			for(int i = 0; i <= iter;++i)
 			{
-				f1 = function(x,y);
+				f1 = function(x,y1);
 				// Trapezoid-style average of the slope at x and the slope at an Euler-predicted
 				// point at x+h.
-				y = y1+h/2*(function(x,y) + function(x+h,y+h*f1));
+				y = y1+h/2*(function(x,y1) + function(x+h,y1+h*f1));
                                 result[0,i] = x;
 				result[1,i] = y1;
                                 y1 = y;

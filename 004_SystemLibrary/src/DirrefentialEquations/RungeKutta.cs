@@ -21,6 +21,7 @@ namespace System.Library.DirrefentialEquations
             double h = (end - begin) / iter;
             y1 = y0;
             y = 0;
+            x = begin;
 
             // Column 0 holds the starting point; step i goes in column i, so result needs iter + 1
             // columns.

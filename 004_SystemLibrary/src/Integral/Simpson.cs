@@ -11,24 +11,26 @@ namespace System.Library.Integral
             h = 0.015f;
             for (i = 0; i < 5; i++)
             {
-                fi = a + h;
+                // The even number of steps nearest to h that fills [a, b] exactly.
+                double step = (b - a) / (2 * Math.Round((b - a) / (2 * h)));
+                fi = a + step;
+                j = 1;
                 do
                 {
-                    // Weights alternate 2 and 4 with the parity of j, which is never reset between
-                    // passes.
+                    // Weights alternate 4 and 2 with the parity of j.
                     if (j % 2 == 0)
                         I = I + 2.0 * F(fi);
                     else
                         I = I + 4.0 * F(fi);
-                    fi = fi + h;
+                    fi = fi + step;
                     ++j;
                 } 
-                while (fi < b);
+                while (fi < b - step / 2);
 
                 I = I + F(a) + F(b);
-                I = I*h/(3.0); 
+                I = I*step/(3.0); 
                 result[i] = I;
-                resh[i] = h;
+                resh[i] = step;
                 I = 0;
                 h = h + 0.001f;
             }

@@ -77,9 +77,8 @@ namespace MAINE
 					Console.WriteLine("x \t y ");
 					Console.WriteLine("---------------");
 					eulercorrected.Execute();
-					// EulerCorrected fills slots 0..iter, while this loop prints only the first
-					// iter of them.
-					for(int i=0; i < menus.GetIter(); i++)
+					// EulerCorrected fills slots 0..iter, so the bound is inclusive.
+					for(int i=0; i <= menus.GetIter(); i++)
 						Console.WriteLine("{0:f2} \t {1:f4}",eulercorrected.GetResult(0,i),eulercorrected.GetResult(1,i));
 					break;
 			  
@@ -168,7 +167,7 @@ namespace MAINE
 			                    Console.WriteLine("Answer:");
 			                    Console.WriteLine();		
 	                                    for(int i = 0; i < 4; i++)
-	                                        Console.WriteLine(" x{0:0.##}= {1}",i,method_gaus.GetResult(i));
+	                                        Console.WriteLine(" x{0:0.##}= {1}",i+1,method_gaus.GetResult(i));
 			                    break;
 
 				        case 2:     // To enter the own system.
@@ -192,7 +191,7 @@ namespace MAINE
 			                    Console.WriteLine("Answer:");
 			                    Console.WriteLine();
 	                                    for(int i = 0; i < n; i++)
-			                        Console.WriteLine(" x{0:0.##}= {1}",i,method_gaus.GetResult(i));
+			                        Console.WriteLine(" x{0:0.##}= {1}",i+1,method_gaus.GetResult(i));
 			                    break;
 
 			                default:  goto ElseMenu;
@@ -255,7 +254,7 @@ namespace MAINE
                                             {
                                                 Console.WriteLine("Solution found.");
 						for(int i=0; i < 4; i++)
-							Console.WriteLine(" x{0:0.##}= {1}",i,method_zeidel.GetResult(i));
+							Console.WriteLine(" x{0:0.##}= {1}",i+1,method_zeidel.GetResult(i));
 					        Console.WriteLine();
 						Console.WriteLine(" Number of Iterations: {0}", method_zeidel.GetIteration());
 					        }
@@ -290,7 +289,7 @@ namespace MAINE
 					        {
 						        Console.WriteLine("Solution found.");
 						        for(int i=0; i < n; i++)
-							        Console.WriteLine(" x{0:f1}= {1}",i,method_zeidel.GetResult(i));
+							        Console.WriteLine(" x{0:0.##}= {1}",i+1,method_zeidel.GetResult(i));
 						        Console.WriteLine();
 						        Console.WriteLine(" Number of Iterations: {0}", method_zeidel.GetIteration());
 					        }
@@ -301,6 +300,10 @@ namespace MAINE
 				            goto ElseMenu;
 				        }
 				    break;
+				    case 3:      // выход 
+				        goto L;
+				    default:
+				        goto ElseMenu;
 				    }
 			        break;
 
@@ -419,7 +422,7 @@ namespace MAINE
 					Console.WriteLine();
 					Console.WriteLine("{0:f4}   => iterate {1}",phalf.GetResult(0),phalf.GetResIter(0));
 					Console.WriteLine();
-					phalf.Execute(5.0 , 6.0, 0.001f);
+					phalf.Execute(-2.0 , -1.0, 0.001f);
 					Console.WriteLine();
 					Console.WriteLine("{0:f4}   => iterate {1}",phalf.GetResult(0),phalf.GetResIter(0));
 					Console.WriteLine();
@@ -456,9 +459,7 @@ namespace MAINE
 					Console.WriteLine();
 				        Console.WriteLine(" Calculations take a place for the function such kind:");
 		                        Console.WriteLine();
-		                        // The text printed here shows x ^ 2 twice. The cubic form is
-		                        // printed in the simple-iteration branch.
-		                        Console.WriteLine("   f ( x ) = a * x ^ 2 + b * x ^ 2 + c * x + d");	                  
+		                        Console.WriteLine("   f ( x ) = a * x ^ 3 + b * x ^ 2 + c * x + d");	                  
 		    
 	                                Console.WriteLine("  a= {0:f4}",aa);  
 				        Console.WriteLine("  b= {0:f4}",bb);  
@@ -574,7 +575,7 @@ namespace MAINE
 					Console.WriteLine();
 				        Console.WriteLine(" Calculations take a place for the function such kind:");
 		                        Console.WriteLine();
-		                        Console.WriteLine("   f ( x ) = a * x ^ 2 + b * x ^ 2 + c * x + d");	                  
+		                        Console.WriteLine("   f ( x ) = a * x ^ 3 + b * x ^ 2 + c * x + d");	                  
 		    
 	                                Console.WriteLine("  a= {0:f4}",aa2);  
 				        Console.WriteLine("  b= {0:f4}",bb2);  
@@ -615,7 +616,7 @@ ElseMenu:
 				        Console.WriteLine("Such menu item does not exist");
 				        Console.WriteLine("You wish to prolong a choice <1> or finish and go out <2>");
 				        Console.Write("Your decision => ");
-				        int r = Convert.ToInt32(Console.ReadLine());
+				        int r; int.TryParse(Console.ReadLine(), out r);
 				        if(r != 1)
 					        goto L;
 

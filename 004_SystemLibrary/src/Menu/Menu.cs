@@ -143,22 +143,20 @@ namespace System.Library.Menu
 	           return Convert.ToInt32(Console.ReadLine());
 	    }
 	    /// <summary>
-	    /// All four inputs are parsed as whole numbers and then stored as doubles, so fractional
-	    /// bounds or initial values are rejected.
+	    /// The bounds and the initial value are read as doubles; the step count is a whole number.
 	    /// </summary>
 	    public void Menu1DirrefentialEquations()   // The help menu for dirrefential equations
             {
                    Console.WriteLine("Enter an interval");
                    Console.Write(   "begin = ");
-                   a = Convert.ToInt32(Console.ReadLine());
+                   a = Convert.ToDouble(Console.ReadLine());
                    Console.Write(   "end = ");
-                   b = Convert.ToInt32(Console.ReadLine());
+                   b = Convert.ToDouble(Console.ReadLine());
                    Console.WriteLine("Enter the initial value of function");
                    Console.Write(   " y(0)= ");
-                   f0 = Convert.ToInt32(Console.ReadLine());
+                   f0 = Convert.ToDouble(Console.ReadLine());
                    // The prompt asks for more than 5 and fewer than 30 steps, but nothing enforces
-                   // it. The result arrays hold 100 slots, so at most 99 steps fit when slot iter
-                   // is written.
+                   // it.
                    Console.WriteLine("Enter iteration of laying out. {\">5\" and \"<30\"}");
                    Console.Write(   "iteration  = ");
                    iter = Convert.ToInt32(Console.ReadLine());

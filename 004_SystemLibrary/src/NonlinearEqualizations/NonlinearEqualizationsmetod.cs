@@ -25,9 +25,8 @@ namespace System.Library.NonlinearEqualizations
         {
             x = 0;
             double x0;
-            // Tolerance e is 1.0, so the loop stops once consecutive approximations differ by at
-            // most 1.
-            double e = 1.0f;
+            // The loop stops once consecutive approximations differ by at most e.
+            double e = 0.0001f;
             if (Fr(xa) * Fr(xb) >= 0) return 0;
             iter = 0;
             do
@@ -92,22 +91,20 @@ namespace System.Library.NonlinearEqualizations
         private void MethodSecant(double x0)
         {
             double x1 = x0 - Fr(x0) / fsh(x0);
-            // The loop runs only while the step is already within delta, so a first step larger
-            // than delta is stored at once.
-            while (Math.Abs(x1 - x0) <= delta)
+            // Steps on until a step is within delta.
+            while (Math.Abs(x1 - x0) > delta)
             {
+                x0 = x1;
                 x1 = x0 - Fr(x0) / fsh(x0);
-                if (Math.Abs(x1 - x0) > delta)
-                    x0 = x1;
             }
-            // Appends at j without resetting it, so repeated Execute calls keep adding after
-            // earlier roots.
+            // Appends at j, which Execute resets to 0.
             result[j] = x1;
             j++;
         }
 
         public override object Execute()
         {
+            j = 0;
             // Steps of 0.05 over [0, 10]; a sign change in a step starts the method from its right
             // end.
             for (double i = 0; i <= 10; i += dl)

@@ -39,9 +39,8 @@ namespace System.Library.SystemLinearEqualizations
                 j = k;
                 while (j < n)
                 {
-                    // Entries are compared after Convert.ToInt32, which rounds to the nearest
-                    // integer, so values below 0.5 all compare equal.
-                    if (Convert.ToInt32(mas[p, q]) < Convert.ToInt32(mas[i, j]))
+                    // Entries are compared by their absolute values.
+                    if (Math.Abs(mas[p, q]) < Math.Abs(mas[i, j]))
                     {
                         p = i;
                         q = j;
@@ -74,8 +73,7 @@ namespace System.Library.SystemLinearEqualizations
         public virtual object Execute(int n)
         {
 
-            // Fills otv up to index n, so n must be below 50 or this write goes out of range.
-            for (i = 0; i < n + 1; i++)
+            for (i = 0; i < n; i++)
                 otv[i] = i;
 
             for (k = 0; k < n; k++)

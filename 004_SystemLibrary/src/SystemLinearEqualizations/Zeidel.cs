@@ -30,6 +30,7 @@ namespace System.Library.SystemLinearEqualizations
         {
             int i, j;
             double v1, v2, s, d;
+            iCount = 0;
             do
             {
                 d = 0;
@@ -44,13 +45,13 @@ namespace System.Library.SystemLinearEqualizations
                     // Because v2 includes a[i,i]*x[i], subtracting (v1+v2-b[i])/a[i,i] equals the
                     // usual Seidel update; a zero diagonal gives infinity or NaN.
                     s = x[i]; x[i] = x[i] - (1 / a[i, i]) * (v1 + v2 - b[i]);
-                    if (Math.Abs(s - x[i]) > d) d = Math.Abs(s - x[i]);
+                    d = Math.Max(d, Math.Abs(s - x[i]));
                 }
-                // iCount is never reset, so it accumulates across Execute calls.
                 iCount++;
-            } while (d >= e);
+                // Gives up after 1000 sweeps, or when a diverging sweep has made the change NaN.
+            } while (d >= e && iCount < 1000);
 
-            return 1;
+            return d < e ? 1 : 0;
         }
 
         public int Execute(int n)

@@ -36,7 +36,7 @@ namespace NumericalMethods.Approximation
                 x0 = xk;
                 
             } 
-            while (Math.Abs(Left - x0) > epsilon && Math.Abs (Right - x0) >epsilon);
+            while (x0 - Left > epsilon && Right - x0 >epsilon);
             result = xk;
             // The returned 1 carries no status; read the root through GetResult.
             return 1;

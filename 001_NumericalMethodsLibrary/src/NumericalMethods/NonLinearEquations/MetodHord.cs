@@ -17,8 +17,7 @@ namespace NumericalMethods.NonLinearEquations
         {
             x = 0;
             double k1;
-            // Successive chord points only need to differ by less than 1, so roots are coarse.
-            double eps = 1;
+            double eps = 0.0001;
 
             // A root is sought only where the ends have opposite signs; otherwise x stays 0 and
             // iter is unchanged.

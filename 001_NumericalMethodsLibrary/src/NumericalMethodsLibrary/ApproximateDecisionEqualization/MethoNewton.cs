@@ -39,8 +39,7 @@ namespace NumericalMethodsLibrary.ApproximateDecisionEqualization
                 x0 = xk;
                 xk = x0 - funtion(x0) / df(x0);
             } while (Math.Abs(xk - x0) > Math.Sqrt(Math.Abs(2 * epsilon * m / M)));
-            // Returns x0, the value before the last step.
-            result = x0;
+            result = xk;
             return 1;
         }
 

@@ -13,6 +13,7 @@ namespace NumericalMethodsLibrary.ApproximateDecisionEqualization
 
         public object Execute(double Left, double Right, double epsilon)
         {
+            blnError = false;
             do
             {
                

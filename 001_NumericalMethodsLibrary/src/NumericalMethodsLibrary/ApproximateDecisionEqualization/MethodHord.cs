@@ -38,8 +38,7 @@ namespace NumericalMethodsLibrary.ApproximateDecisionEqualization
                 x0 = xk;
                 xk = xl;
             } while (Math.Abs(xk - x0) > Math.Sqrt(Math.Abs(2 * epsilon * m / M)));
-            // Returns the iterate before the last step.
-            result = x0;
+            result = xk;
             return 1;
         }
 

@@ -29,7 +29,7 @@ namespace NumericalMethodsLibrary.ApproximateDecisionEqualization
                 // Stops once successive iterates differ by less than epsilon.
                 if (Math.Abs(xk - x0) < epsilon) { break; }
                 x0 = xk;
-            } while (Math.Abs(Left - x0) > epsilon && Math.Abs(Right - x0) > epsilon);
+            } while (x0 - Left > epsilon && Right - x0 > epsilon);
             result = xk;
             return 1;
         }

@@ -3,8 +3,8 @@ using System;
 namespace NumericalMethodsLibrary.DifferentialEquations
 {
     /// <summary>
-    /// Improved Euler variant that stores the point before stepping, so column i holds x = i*h and
-    /// the y reached after i steps.
+    /// Improved Euler variant that stores the point before stepping, so column i holds x = begin +
+    /// i*h and the y reached after i steps.
     /// </summary>
     public class EulerCorrected : IExecuteDifferentialEquations
     {
@@ -26,12 +26,15 @@ namespace NumericalMethodsLibrary.DifferentialEquations
             this.y0 = y0;
             this.iter = iter;
             this.f = f;
+            result = new double[2, (int)iter + 1];
         }
 
         public object Execute()
         {
             double h = (end - begin) / iter;
             y1 = y0;
+            y = y0;
+            x = begin;
             for (int i = 0; i <= iter; i++)
             {
                 f1 = function(x, y);
@@ -39,8 +42,7 @@ namespace NumericalMethodsLibrary.DifferentialEquations
                 // h.
                 y = y1 + h / 2 * (function(x, y) + function(x + h, y + h * f1));
 
-                // The loop runs to i == iter, writing iter+1 columns, so iter must be 99 or below
-                // for the 100-column table.
+                // The loop runs to i == iter, writing iter+1 columns.
                 result[0, i] = x;
                 result[1, i] = y1;
 

@@ -5,7 +5,7 @@ namespace NumericalMethodsLibrary.DifferentialEquations
 {
     /// <summary>
     /// Heun (predictor-corrector) solver for y' = x^3 - x*y + 8 with a fixed step; results go into
-    /// a 2x100 table, so iter must stay at 99 or below.
+    /// a table of iter+1 columns.
     /// </summary>
     public class EulerModified : IExecuteDifferentialEquations
     {
@@ -27,24 +27,25 @@ namespace NumericalMethodsLibrary.DifferentialEquations
             this.y0 = y0;
             this.iter = iter;
             this.f = f;
+            result = new double[2, (int)iter + 1];
         }
 
         public object Execute()
         {
             double h = (end - begin) / iter;
             y1 = y0;
-            x = 0;
+            x = begin;
             // Row 0 holds x and row 1 holds y; column 0 is the starting point, so there are iter+1
             // columns in all.
             result[0, 0] = x;
             result[1, 0] = y1;
             for (int i = 1; i <= iter; i++)
             {
-                f1 = function(x, y);
+                f1 = function(x, y1);
                 x += h;
                 // Predictor step; the corrector on the next line averages the slopes at the old
                 // and the new point.
-                y += f1 * h;
+                y = y1 + f1 * h;
                 y = y1 + h * (f1 + function(x, y)) / 2;
                 y1 = y;
 

@@ -27,19 +27,19 @@ namespace NumericalMethodsLibrary.DifferentialEquations
             this.y0 = y0;
             this.iter = iter;
             this.f = f;
+            result = new double[2, (int)iter + 1];
         }
 
         public  object Execute()
         { 
             double h = (end - begin) / iter;
             y1 = y0;
-            // The first step uses y = 0 in the slope, not y0.
-            y = 0; 
+            y = y0; 
+            x = begin;
             for (int i = 0; i < iter; i++)
             {               
                 y = y1 + h * function(x, y); 
                 y1 = y;
-                // x starts at its default of 0 rather than at begin.
                 x += h;
                 result[0, i] = x;
                 result[1, i] = y; 

@@ -5,7 +5,7 @@ namespace NumericalMethodsLibrary.DifferentialEquations
 {
     /// <summary>
     /// Runge-Kutta scheme for y' = x^3 - x*y + 8; column 0 holds the start and columns 1..iter the
-    /// steps, so iter must be 99 or below.
+    /// steps.
     /// </summary>
     public class RungeKutta : IExecuteDifferentialEquations
     {
@@ -29,13 +29,15 @@ namespace NumericalMethodsLibrary.DifferentialEquations
             this.y0 = y0;
             this.iter = iter;
             this.f = f;
+            result = new double[2, (int)iter + 1];
         }
 
         public object Execute()
         {
             double h = (end - begin) / iter;
             y1 = y0;
-            y = 0;
+            y = y0;
+            x = begin;
             result[0, 0] = x;
             result[1, 0] = y1;
             for (int i = 1; i <= iter; i++)

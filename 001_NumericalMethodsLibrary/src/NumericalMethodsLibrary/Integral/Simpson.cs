@@ -3,8 +3,8 @@ using System;
 namespace NumericalMethodsLibrary.Integral
 {
     /// <summary>
-    /// Composite Simpson rule for sqrt(x)*sin(x) on [0,1], run for five step sizes h = 0.015 to
-    /// 0.019.
+    /// Composite Simpson rule for sqrt(x)*sin(x) on [0,1], run for five step sizes near h = 0.015
+    /// to 0.019.
     /// </summary>
     public class Simpson : IExecuteIntegral
     {
@@ -31,7 +31,10 @@ namespace NumericalMethodsLibrary.Integral
             
             for (i = 0; i < 5; i++)
             {
-                fi = a + h;
+                // The even number of steps nearest to h that fills [a, b] exactly.
+                double step = (b - a) / (2 * Math.Round((b - a) / (2 * h)));
+                fi = a + step;
+                j = 1;
                 do
                 {
                     // Alternates the weights 4 and 2 over the interior points.
@@ -43,14 +46,14 @@ namespace NumericalMethodsLibrary.Integral
                     {
                         I = I + 4 * f(fi);
                     }
-                    fi = fi + h;
+                    fi = fi + step;
                     j += 1;
-                } while (fi < b);
+                } while (fi < b - step / 2);
 
                 I = I + f(a) + f(b);
-                I = I * h / 3;
+                I = I * step / 3;
                 result[i] = I;
-                resh[i] = h;
+                resh[i] = step;
                 I = 0;
                 h = h + (float)0.001;
             }           

@@ -17,7 +17,7 @@ namespace NumericalMethodsLibrary.NonLinearEquations
         private int MethodChords(double xa,double xb,ref double x,ref int iter)
         {
             x = 0;
-            double xr, eps = 1;
+            double xr, eps = 0.0001;
    
             // Skips intervals without a sign change; only those returning 1 are stored.
             if (Fr(xa) * Fr(xb) >= 0)return  (0);

@@ -45,6 +45,7 @@ namespace NumericalMethodsLibrary.NonLinearEquations
 
         public object Execute()
         {
+            j = 0;
 
             // A root lying exactly on a grid point gives a product of 0 and is not counted.
             for (double i = 0; i <= 10; i = i + dl)

@@ -3,7 +3,7 @@ using System;
 namespace NumericalMethodsLibrary.SystemLinearEqualizations
 {
     /// <summary>
-    /// Gauss elimination with full pivoting on an n-by-(n+1) augmented matrix, with n below 50.
+    /// Gauss elimination with full pivoting on an n-by-(n+1) augmented matrix, with n up to 50.
     /// </summary>
     public class Gaus
     {
@@ -30,7 +30,7 @@ namespace NumericalMethodsLibrary.SystemLinearEqualizations
             int w = k;
             for (i = k; i < n; i++)
                 for (int j = k; j < n; j++)
-                    if (Convert.ToInt32(mas[s, w]) < Convert.ToInt32(mas[i, j]))
+                    if (Math.Abs(mas[s, w]) < Math.Abs(mas[i, j]))
                     {
                         s = i;
                         w = j;
@@ -61,8 +61,7 @@ namespace NumericalMethodsLibrary.SystemLinearEqualizations
         public virtual object Execute(int n)
         {
 
-            // Fills n+1 entries, so n must be at most 49.
-            for (i = 0; i < n + 1; i++)
+            for (i = 0; i < n; i++)
                 otv[i] = i;
 
             for (k = 0; k < n; k++)

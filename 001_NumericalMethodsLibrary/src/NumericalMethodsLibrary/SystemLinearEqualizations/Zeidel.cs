@@ -27,6 +27,7 @@ namespace NumericalMethodsLibrary.SystemLinearEqualizations
         {
             int i, j;
             double p, q, y, dmax;
+            iCount = 0;
             do
             {
                 dmax = 0;
@@ -47,13 +48,12 @@ namespace NumericalMethodsLibrary.SystemLinearEqualizations
                     x[i] -= (1 /a[i, i]) * ((p + q) -b[i]);
                    
 
-                    if (Math.Abs(y - x[i]) > dmax)
-                        dmax = Math.Abs(y - x[i]);
+                    dmax = Math.Max(dmax, Math.Abs(y - x[i]));
                 }
-                // iCount is never reset, so repeated Execute calls add up their sweeps.
                 iCount++;
-            } while (  dmax>= e);
-            return 1;
+                // Gives up after 1000 sweeps, or when a diverging sweep has made the change NaN.
+            } while (  dmax>= e && iCount < 1000);
+            return dmax < e ? 1 : 0;
         }
 
 

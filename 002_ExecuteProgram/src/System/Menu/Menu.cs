@@ -147,18 +147,16 @@ namespace System.Menu
       {
            Console.WriteLine("Enter an interval");
            Console.Write("begin = ");
-           // Parsed with Convert.ToInt32, so only whole numbers are accepted; input like "0.5"
-           // throws FormatException, and the int is widened to double on assignment.
-           a = Convert.ToInt32(Console.ReadLine());
+           a = Convert.ToDouble(Console.ReadLine());
            Console.Write("end = ");
            // Nothing checks that end is greater than begin; an equal or reversed interval is
            // stored as entered.
-           b=Convert.ToInt32(Console.ReadLine());
+           b=Convert.ToDouble(Console.ReadLine());
            Console.WriteLine("Enter the initial value of function");
            Console.Write(" y(0)= ");
            // The prompt labels this y(0), but it is stored as the value at the interval start a,
            // whatever a is.
-           f0 = Convert.ToInt32(Console.ReadLine());
+           f0 = Convert.ToDouble(Console.ReadLine());
            // The 5..30 range in the prompt is never checked here; any integer, including zero or a
            // negative, is stored in iter.
            Console.WriteLine("Enter iteration of laying out. {\">5\" and \"<30\"}");
