@@ -136,14 +136,7 @@ namespace Tests
         [InlineData("SystemLibrary")]
         public void GaussSolvesFiftyEquations(string program)
         {
-            // x(i) = i: row i reads 2*x(i) + x(i+1) = 3i + 1, and the last row 2*x50 = 100.
-            List<string> lines = new List<string> { "2", "1", "2", "50" };
-            for (int i = 1; i <= 50; i++)
-                for (int j = 1; j <= 51; j++)
-                    lines.Add(j == i ? "2" : j == i + 1 && i < 50 ? "1" : j == 51 ? (i < 50 ? 3 * i + 1 : 100).ToString() : "0");
-            lines.Add("");
-
-            List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(program, lines.ToArray()), Unknowns);
+            List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(program, ProgramRunner.FiftyEquations("2", "1", "2")), Unknowns);
 
             Assert.Equal(50, rows.Count);
             for (int i = 0; i < 50; i++)

@@ -133,14 +133,7 @@ namespace Tests
         [Fact]
         public void GaussSolvesFiftyEquations()
         {
-            // x(i) = i: row i reads 2*x(i) + x(i+1) = 3i + 1, and the last row 2*x50 = 100.
-            List<string> lines = new List<string> { "3", "1", "2", "50" };
-            for (int i = 1; i <= 50; i++)
-                for (int j = 1; j <= 51; j++)
-                    lines.Add(j == i ? "2" : j == i + 1 && i < 50 ? "1" : j == 51 ? (i < 50 ? 3 * i + 1 : 100).ToString() : "0");
-            lines.Add("");
-
-            List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(Program, lines.ToArray()), @"^ x\d+= (\S+)$");
+            List<double[]> rows = ProgramRunner.Rows(ProgramRunner.Run(Program, ProgramRunner.FiftyEquations("3", "1", "2")), @"^ x\d+= (\S+)$");
 
             Assert.Equal(Enumerable.Range(1, 50).Select(i => (double)i), rows.Select(row => Math.Round(row[0], 9)));
         }

@@ -49,6 +49,20 @@ namespace Tests
                 .ToList();
         }
 
+        /// <summary>
+        /// The given menu answers, then 50 equations whose solution is x(i) = i: row i reads
+        /// 2*x(i) + x(i+1) = 3i + 1, and the last row 2*x50 = 100.
+        /// </summary>
+        public static string[] FiftyEquations(params string[] items)
+        {
+            List<string> lines = new List<string>(items) { "50" };
+            for (int i = 1; i <= 50; i++)
+                for (int j = 1; j <= 51; j++)
+                    lines.Add(j == i ? "2" : j == i + 1 && i < 50 ? "1" : j == 51 ? (i < 50 ? 3 * i + 1 : 100).ToString() : "0");
+            lines.Add("");
+            return lines.ToArray();
+        }
+
         public static int Count(string output, string text)
         {
             return Regex.Matches(output, Regex.Escape(text)).Count;

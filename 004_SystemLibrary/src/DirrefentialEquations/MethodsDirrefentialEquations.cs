@@ -23,7 +23,7 @@ namespace System.Library.DirrefentialEquations
 		/// <summary>
 		/// Row 0 holds x and row 1 holds y, in iter+1 columns.
 		/// </summary>
-		protected double [,] result = new double [2,100];
+		protected double [,] result;
 
 		public EulerSimple(double begin,double end,double y0,double iter)   // Konstruktor param
 		{
@@ -38,7 +38,6 @@ namespace System.Library.DirrefentialEquations
 			// For example, end - begin = 2 and iter = 10 give h = 0.2.
 			double h=(end-begin)/iter;  // h = ((end-begin)/iter)
 			y1=y0;
-			y = 0;
 			x=begin;
 			// Each stored point is taken after its step, so slot 0 holds x = begin + h.
 			for(int i=0; i < iter; i++)

@@ -17,7 +17,7 @@ namespace NumericalMethodsLibrary.DifferentialEquations
         {
             return f(x, y);
         }
-        private double[,] result = new double[2, 100];
+        private double[,] result;
 
         public EulerCorrected(double begin, double end, double y0, double iter, Function f)
         {

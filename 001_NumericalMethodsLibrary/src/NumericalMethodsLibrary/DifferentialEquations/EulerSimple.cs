@@ -18,7 +18,7 @@ namespace NumericalMethodsLibrary.DifferentialEquations
         {
             return f(x, y);
         }
-        protected double[,] result = new double[2, 100]; 
+        protected double[,] result;
 
         public EulerSimple(double begin, double end, double y0, double iter, Function f)
         { 

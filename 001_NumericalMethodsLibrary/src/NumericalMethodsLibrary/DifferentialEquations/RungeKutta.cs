@@ -20,7 +20,7 @@ namespace NumericalMethodsLibrary.DifferentialEquations
         }
         protected double k1, k2, k3;
         
-        private double[,] result = new double[2, 100];
+        private double[,] result;
 
         public RungeKutta(double begin, double end, double y0, double iter, Function f)
         {
