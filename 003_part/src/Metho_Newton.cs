@@ -15,8 +15,8 @@ class Metho_Newton
 	/// m and M enter the stop bound sqrt(2 * epsilon * m / M), which the loop applies to the step
 	/// size.
 	/// </summary>
-	const double m = 2.410640001296997;
-	const double M = 20.082799911499023;
+	const double m = 2.41064f;
+	const double M = 20.0828f;
 
 	public Metho_Newton(double a, double b, double c, double d)
 	{

@@ -8,8 +8,8 @@ namespace NumericalMethodsLibrary {
         /// Secant iteration. One Newton step from x0 supplies the second starting point.
         /// </summary>
         public class HordMethod : IExecuteApproximateDecisionEqualization {
-            const double m = 2.410640001296997; // первая производная https://www.wolframalpha.com/input?i=2.104x%5E1.1-sinx
-            const double M = 20.082799911499023;
+            const double m = 2.41064f; // первая производная https://www.wolframalpha.com/input?i=2.104x%5E1.1-sinx
+            const double M = 20.0828f;
 
 
             private double xl;

@@ -11,8 +11,8 @@ namespace NumericalMethodsLibrary
         /// derivative df.
         /// </summary>
         public class NewtonMethod : IExecuteApproximateDecisionEqualization {
-            const double m = 2.410640001296997; // первая производная https://www.wolframalpha.com/input?i=2.104x%5E1.1-sinx
-            const double M = 20.082799911499023;
+            const double m = 2.41064f; // первая производная https://www.wolframalpha.com/input?i=2.104x%5E1.1-sinx
+            const double M = 20.0828f;
 
             private double xk;
             private double result;

@@ -9,8 +9,8 @@ namespace System.Library.Approximate
         /// m and M are float literals widened to double, so the stored values differ slightly from
         /// the printed digits.
         /// </summary>
-        protected const double m = 2.410640001296997f;
-        protected const double M = 20.082799911499023f;
+        protected const double m = 2.41064f;
+        protected const double M = 20.0828f;
         protected double a;
         protected double b;
         protected double c;

@@ -6,7 +6,7 @@ namespace System.Library.Integral
         /// <summary>
         /// Five nodes for the five-point Chebyshev rule on [-1, 1]; index 0 is never read.
         /// </summary>
-        private double[] t = {0, -0.832498, -0.37451300024986267, 0, 0.374513, 0.832498};
+        private double[] t = {0, -0.832498, -0.374513f, 0, 0.374513, 0.832498};
 
         private double MethodChebushev(double A, double B)
         {

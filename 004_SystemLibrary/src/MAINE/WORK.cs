@@ -442,15 +442,14 @@ namespace MAINE
 				    switch(menu)
 				    {
 				    case 1:    // Method Newton
-				        // The coefficients are float literals widened to double. That is why the
-				        // long digits appear: 2.113F becomes 2.1129999160766602, and {0:f4} prints
-				        // it back as 2.1130.
+				        // The coefficients are float literals widened to double: 2.113F becomes
+				        // 2.1129999160766602, and {0:f4} prints it back as 2.1130.
 				        double aa,bb,cc,d,b1,b2,b3,b4;
 
-				        aa = 2.1129999160766602F;
-				        bb = -6.4400000572204590F; 
-				        cc = -3.1900000572204590F; 
-				        d  = 15.130000114440918F;
+				        aa = 2.113F;
+				        bb = -6.44F; 
+				        cc = -3.19F; 
+				        d  = 15.13F;
 
 				        MethoNewton mn = new MethoNewton(aa,bb,cc,d);
 
@@ -491,10 +490,10 @@ namespace MAINE
 				        double aa1,bb1,cc1,d1,e1,e2,e3,e4;
 				        // These are also float literals widened to double. For example, -1.6F
 				        // becomes -1.6000000238418580.
-				        aa1 = 0.16969999670982360F;
-				        bb1 = -0.56929999589920040F;
-				        cc1 = -1.6000000238418580F;
-				        d1  = 3.7300000190734863F;
+				        aa1 = 0.1697F;
+				        bb1 = -0.5693F;
+				        cc1 = -1.6F;
+				        d1  = 3.73F;
 
 				        MethodIteration mi = new MethodIteration(aa1,bb1,cc1,d1);
 
@@ -563,10 +562,10 @@ namespace MAINE
 
 				        // The coefficients are the same as in the Newton branch (item 1), so both
 				        // methods can be compared on one function.
-				        aa2 = 2.1129999160766602F;
-				        bb2 = -6.4400000572204590F; 
-				        cc2 = -3.1900000572204590F; 
-				        d2  = 15.130000114440918F;
+				        aa2 = 2.113F;
+				        bb2 = -6.44F; 
+				        cc2 = -3.19F; 
+				        d2  = 15.13F;
 
 				        MethodHord mh = new MethodHord(aa2,bb2,cc2,d2);
 
