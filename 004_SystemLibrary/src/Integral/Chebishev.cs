@@ -17,7 +17,7 @@ namespace System.Library.Integral
             for (i = 1; i <= 5; i++)
             {
                 // Maps node t from [-1, 1] onto [A, B].
-                x = (double)(A + B) / 2 + (double)(B - A) * t[i] / 2;
+                x = (A + B) / 2 + (B - A) * t[i] / 2;
                 rez = rez + F(x);
             }
 

@@ -11,8 +11,8 @@ namespace NumericalMethodsLibrary.ApproximateDecisionEqualization
         /// <summary>
         /// m and M are fixed bounds used in the stopping test.
         /// </summary>
-        const double m = (float)2.41064;
-        const double M = (float)20.0828;
+        const double m = 2.41064f;
+        const double M = 20.0828f;
         public MethoNewton(double a,double b,double c, double d)
         {
             this.a = a;         

@@ -41,7 +41,7 @@ namespace NumericalMethodsLibrary.ApproximateDecisionEqualization
         private bool blnError = false;
         private double f(double x)
         {
-            return Math.Tan((float)0.9464 * x) - (float)1.3825 * x;
+            return Math.Tan(0.9464f * x) - 1.3825f * x;
         }
         public double GetResult()
         {

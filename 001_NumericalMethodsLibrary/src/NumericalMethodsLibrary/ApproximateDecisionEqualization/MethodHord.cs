@@ -8,8 +8,8 @@ namespace NumericalMethodsLibrary.ApproximateDecisionEqualization
     public class MethodHord: IExecuteApproximateDecisionEqualization
     {
         private double xl, a, b, c, d, xk, result;
-        const double m = (float)2.41064;
-        const double M = (float)20.0828;
+        const double m = 2.41064f;
+        const double M = 20.0828f;
         public MethodHord(double a, double b, double c, double d)
         {
             this.a = a;

@@ -13,7 +13,7 @@ namespace NumericalMethodsLibrary.Integral
         /// <summary>
         /// Index 0 is a placeholder; nodes t[1]..t[5] are symmetric about 0 on [-1,1].
         /// </summary>
-        private double[] t ={0, -0.832498 , (float)-0.374513 , 0 , 0.374513 , 0.832498};
+        private double[] t ={0, -0.832498 , -0.374513f , 0 , 0.374513 , 0.832498};
         private int[] she = { 4, 5, 10, 20, 30 };
         private double[] resh = new double[100];
 
@@ -36,7 +36,7 @@ namespace NumericalMethodsLibrary.Integral
             for (i = 1; i <= 5; i++)
             {
                 // Maps a node from [-1,1] onto [A,B].
-                ti = (double)(A + B) / 2 + (double)(B - A) * t[i] / 2;
+                ti = (A + B) / 2 + (B - A) * t[i] / 2;
                 x = x + f(ti);
             }
             // Equal weights: the interval length divided by the number of nodes.

@@ -27,7 +27,7 @@ namespace NumericalMethodsLibrary.Integral
         }       
         public object Execute()
         {
-            h = (float)0.015;
+            h = 0.015f;
             
             for (i = 0; i < 5; i++)
             {
@@ -55,7 +55,7 @@ namespace NumericalMethodsLibrary.Integral
                 result[i] = I;
                 resh[i] = step;
                 I = 0;
-                h = h + (float)0.001;
+                h = h + 0.001f;
             }           
             return 1;
         }

@@ -8,7 +8,7 @@ namespace NumericalMethodsLibrary.NonLinearEquations
     /// </summary>
     public class Secant:IExecuteNonLinearEquations
     {
-        const double dl = (float)0.05, delta = (float)0.0001, shag = (float)0.01;
+        const double dl = 0.05f, delta = 0.0001f, shag = 0.01f;
         protected double[] result = new double[100];
         protected int j, t;
         public delegate double Function(double x);
@@ -53,7 +53,7 @@ namespace NumericalMethodsLibrary.NonLinearEquations
                 if (Fr(i) * Fr(i + dl) < 0)
                 {
                     // Starts at i + 0.05, the right end of the bracket.
-                    MethodSecant(i + (float)0.05);
+                    MethodSecant(i + 0.05f);
                 }
             }
 

@@ -60,7 +60,7 @@ namespace NumericalMethodsLibrary.SystemLinearEqualizations
 
         public int Execute(int n)
         {
-            double e = (float)0.0001;//можно менять точность 
+            double e = 0.0001f;//можно менять точность 
             
             for (int i = 0; i < n; i++)
             {
