@@ -16,11 +16,11 @@ public class Gaus
 
         private int k;
 
-        private double[] x = new double[50];
+        private double[] x = new double[N];
 
-        private int[] otv = new int[50];
+        private int[] otv = new int[N];
 
-        protected double[,] mas = new double[50, 51];
+        protected double[,] mas = new double[N, N + 1];
 
         /// <summary>
         /// Moves the entry chosen as largest in the lower-right block to position (k, k): rows are

@@ -9,7 +9,7 @@ namespace System.Library.SystemLinearEqualizations
         /// Augmented matrix: n rows, with column n holding the right-hand side; n must be at most
         /// 50.
         /// </summary>
-        protected double[,] mas = new double[50, 51];
+        protected double[,] mas = new double[N, N + 1];
         const int N = 50;
         double[] x = new double[N];
         double[] xres = new double[N];

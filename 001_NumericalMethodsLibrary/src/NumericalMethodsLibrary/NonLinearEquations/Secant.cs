@@ -52,8 +52,8 @@ namespace NumericalMethodsLibrary.NonLinearEquations
             {
                 if (Fr(i) * Fr(i + dl) < 0)
                 {
-                    // Starts at i + 0.05, the right end of the bracket.
-                    MethodSecant(i + 0.05f);
+                    // Starts at i + dl, the right end of the bracket.
+                    MethodSecant(i + dl);
                 }
             }
 
