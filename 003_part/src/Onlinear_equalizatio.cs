@@ -57,13 +57,11 @@ class onlinear_equalizatio
 	{
 		t = 0;
 		double x_2;
-		var alfa = Math.Abs(x0 - x1);
-		while (alfa > d)
+		while (Math.Abs(x0 - x1) > d)
 		{
 			t++;
 			x_2 = (x0 + x1) / 2;
 			if (Fr(x0) * Fr(x_2) > 0) x0 = x_2; else x1 = x_2;
-			alfa = Math.Abs(x0 - x1);
 		}
 
 		Console.WriteLine("\n{0:f4}   => iterate {1}\n", x1, t);
@@ -76,15 +74,12 @@ class onlinear_equalizatio
 	public void Dot(double x, double d)
 	{
 		t = 0;
-		double x_2, x_1;
 		do
 		{
 			t++;
-			x_2 = x - Fr(x) / Fr1(x, d);
-			x = x_2;
-			x_1 = Fr(x);
+			x = x - Fr(x) / Fr1(x, d);
 		}
-		while (Math.Abs(x_1) >= d);
+		while (Math.Abs(Fr(x)) >= d);
 		Console.WriteLine("\n{0:f4}   => iterate {1}\n", x, t);
 	}
 
@@ -93,10 +88,7 @@ class onlinear_equalizatio
 
 	private double Fsh(double x)
 	{
-		double F;
-		F = (Fr(x + Shag) - Fr(x)) / Shag;
-
-		return F;
+		return (Fr(x + Shag) - Fr(x)) / Shag;
 	}
 
 	/// <summary>

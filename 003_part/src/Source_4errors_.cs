@@ -372,7 +372,6 @@ class WORK
                                 // Each row stores the state before and after a step, so the loop
                                 // counter can reach at most 499.
                                 double[,] Y2 = new double[2, 500];
-                                double[] Y1 = new double[500];
 
                                 double eps = 0.00001;
 

@@ -110,7 +110,6 @@ namespace MAINE
                                 
 				case 2:      //Decision of system linear equalizations 
 				    int n;  
-			            double[,] massiv = new double[50, 51];
 				    menu = menus.MenuSystemLinearEqualizations();
 				    switch(menu)
 				    {

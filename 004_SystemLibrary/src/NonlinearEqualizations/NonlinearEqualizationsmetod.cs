@@ -84,8 +84,7 @@ namespace System.Library.NonlinearEqualizations
         private double fsh(double x)
         {
             // Forward difference with step 0.01 stands in for the derivative.
-            double diff = (Fr(x + shag) - Fr(x)) / shag;
-            return diff;
+            return (Fr(x + shag) - Fr(x)) / shag;
         }
 
         private void MethodSecant(double x0)
@@ -129,16 +128,14 @@ namespace System.Library.NonlinearEqualizations
         {
             t = 0;
             double x;
-            double o = Math.Abs(x0 - x1);
             // Halving stops once the bracket width is at most d; x1 is reported and t counts the
             // halvings.
-            while (o > d)
+            while (Math.Abs(x0 - x1) > d)
             {
                 t++;
                 x = (x0 + x1) / 2;
                 if (Fr(x0) * Fr(x) > 0) x0 = x;
                 else x1 = x;
-                o = Math.Abs(x0 - x1);
             }
             result[0] = x1;
             resIter[0] = t;
@@ -151,17 +148,14 @@ namespace System.Library.NonlinearEqualizations
         public object ExecuteNewton(double x, double d)
         {
             t = 0;
-            double x1, o;
             do
             {
                 t++;
                 // Fr1 is a forward difference whose step is d, the same value used as the stop
                 // tolerance on |Fr(x)|.
-                x1 = x - Fr(x) / Fr1(x, d);
-                x = x1;
-                o = Fr(x);
+                x = x - Fr(x) / Fr1(x, d);
 
-            } while (Math.Abs(o) >= d);
+            } while (Math.Abs(Fr(x)) >= d);
             result[0] = x;
             resIter[0] = t;
             return 1;

@@ -14,16 +14,13 @@ namespace NumericalMethodsLibrary.NonLinearEquations
         public object ExecuteNewton(double x, double d)
         {
             t = 0;
-            double k,f;
             do
             {
                 t++;
                 // Fr1 uses d as both tolerance and difference step; e.g. d = 0.001 gives
                 // (Fr(x+0.001)-Fr(x))/0.001.
-                k = x - Fr(x) / Fr1(x, d);
-                x = k;
-                f = Fr(x);
-            }while (Math.Abs(f) >= d);
+                x = x - Fr(x) / Fr1(x, d);
+            }while (Math.Abs(Fr(x)) >= d);
             result[0] = x;
             resIter[0] = t;
             return 1;

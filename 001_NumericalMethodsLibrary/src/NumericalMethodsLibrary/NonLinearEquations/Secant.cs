@@ -27,8 +27,7 @@ namespace NumericalMethodsLibrary.NonLinearEquations
         double fsh(double x)
         {
             // Forward-difference derivative with fixed step shag = 0.01.
-            double z = (Fr(x + shag) - Fr(x)) / shag;
-            return z;
+            return (Fr(x + shag) - Fr(x)) / shag;
         }
         private void MethodSecant(double x0)
         {            
