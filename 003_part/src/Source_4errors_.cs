@@ -366,7 +366,7 @@ class WORK
                         case 2:
                             {
                                 Console.WriteLine("\n Method Runge-kutta automat");
-                                Runge_kutta_system_avto h2 = new Runge_kutta_system_avto();
+                                Runge_kutta_system_avto system = new Runge_kutta_system_avto();
                                 float h = 0.0001f;
                                 double[] Y = new double[2];
                                 // Each row stores the state before and after a step, so the loop
@@ -386,7 +386,7 @@ class WORK
                                     Y2[0, A1] = Y[0];
                                     Y2[1, A1] = Y[1];
                                     Console.WriteLine("{0:0.##}   \t {1:0.#####}    \t {2:0.#####}", A1, Y2[0, A1], Y2[1, A1]);
-                                    h2.Runge_Kutt(h, Y);
+                                    system.Runge_Kutt(h, Y);
                                     Y2[0, A1 + 1] = Y[0]; Y2[1, A1 + 1] = Y[1];
                                     // The step is halved while one step moves Y[0] by more than
                                     // eps.
@@ -396,7 +396,7 @@ class WORK
                                         point += 1;
                                         Y[0] = Y2[0, A1];
                                         Y[1] = Y2[1, A1];
-                                        h2.Runge_Kutt(h, Y);
+                                        system.Runge_Kutt(h, Y);
 
                                         Y2[0, A1 + 1] = Y[0];
                                         Y2[1, A1 + 1] = Y[1];

@@ -142,7 +142,7 @@ class Zeidel:Gaus
             }
 
           
-            int nIter = 0;
+            int number = 0;
 
             if (Method_Zeidel(m, b, x, eps, n) == 1)
             {
@@ -150,8 +150,8 @@ class Zeidel:Gaus
                 Console.WriteLine("Solution found.");
                 for (k = 0; k < n; k++)
                 {
-                    nIter++;
-                    Console.WriteLine(" X{0}= {1:0.###}", nIter, x[k]);
+                    number++;
+                    Console.WriteLine(" X{0}= {1:0.###}", number, x[k]);
                 }
                 
             }

@@ -561,16 +561,16 @@ namespace ExecuteProgram
                                 Console.WriteLine();
                                 Console.WriteLine("Left limit of segment:");
                                 Console.Write("  Left= ");
-                                double leftylaf = Convert.ToDouble(Console.ReadLine());
+                                double lefti = Convert.ToDouble(Console.ReadLine());
                                 Console.WriteLine("Right limit of segment:");
                                 Console.Write("  Right= ");
-                                double rightlaf = Convert.ToDouble(Console.ReadLine());
+                                double righti = Convert.ToDouble(Console.ReadLine());
                                 Console.Write("Initial approaching:");
-                                double ndxylaf = Convert.ToDouble(Console.ReadLine());
+                                double ndxi = Convert.ToDouble(Console.ReadLine());
                                 Console.Write("Exactness of calculation:");
-                                double tylaf = Convert.ToDouble(Console.ReadLine());
+                                double ti = Convert.ToDouble(Console.ReadLine());
 
-                                iteration.Execute(leftylaf, rightlaf, ndxylaf, tylaf);
+                                iteration.Execute(lefti, righti, ndxi, ti);
 
                                 Console.WriteLine();
                                 Console.WriteLine(" Value of root: {0:f4}", iteration.GetResult());
@@ -614,15 +614,15 @@ namespace ExecuteProgram
                                 Console.WriteLine();
                                 Console.WriteLine("Left limit of segment:");
                                 Console.Write("  Left= ");
-                                double le = Convert.ToDouble(Console.ReadLine());
+                                double lefth = Convert.ToDouble(Console.ReadLine());
                                 Console.WriteLine("Right limit of segment:");
                                 Console.Write("  Right= ");
-                                double ri = Convert.ToDouble(Console.ReadLine());
+                                double righth = Convert.ToDouble(Console.ReadLine());
                                 Console.Write("Initial approaching:");
-                                double ndxd = Convert.ToDouble(Console.ReadLine());
+                                double ndxh = Convert.ToDouble(Console.ReadLine());
                                 Console.Write("Exactness of calculation:");
-                                double kk = Convert.ToDouble(Console.ReadLine());
-                                hord1.Execute(le, ri, ndxd, kk);
+                                double th = Convert.ToDouble(Console.ReadLine());
+                                hord1.Execute(lefth, righth, ndxh, th);
                                 Console.WriteLine();
                                 Console.WriteLine(" Value of root: {0:f4}", hord1.GetResult());
                                 break;

@@ -467,20 +467,19 @@ namespace MAINE
 				        Console.WriteLine();
 				        Console.WriteLine("Left limit of segment:");
 				        Console.Write   ("  Left= ");
-				        // Reads the left limit, right limit, initial guess and tolerance. They are
-				        // passed on in the order (left, right, guess, tolerance), not the order
-				        // they are asked for.
+				        // Reads the left limit, right limit, initial guess and tolerance, in the
+				        // order they are passed on.
 				        b1 = Convert.ToDouble(Console.ReadLine());
 				        Console.WriteLine("Right limit of segment:");
 				        Console.Write   ("  Right= ");
-				        b4 = Convert.ToDouble(Console.ReadLine());
-				        Console.Write   ("Initial approaching:");
 				        b2 = Convert.ToDouble(Console.ReadLine());
-				        Console.Write   ("Exactness of calculation:");
+				        Console.Write   ("Initial approaching:");
 				        b3 = Convert.ToDouble(Console.ReadLine());
+				        Console.Write   ("Exactness of calculation:");
+				        b4 = Convert.ToDouble(Console.ReadLine());
 
 				        // The argument order here is (left, right, initial guess, exactness).
-				        mn.Execute(b1,b4,b2,b3);
+				        mn.Execute(b1,b2,b3,b4);
 				        Console.WriteLine();
 					Console.WriteLine(" Value of root: {0:f4}",mn.GetResult());
 					break;
@@ -514,13 +513,13 @@ namespace MAINE
 				        e1 = Convert.ToDouble(Console.ReadLine());
 				        Console.WriteLine("Right limit of segment:");
 				        Console.Write   ("  Right= ");
-				        e4 = Convert.ToDouble(Console.ReadLine());
-				        Console.Write   ("Initial approaching:");
 				        e2 = Convert.ToDouble(Console.ReadLine());
-				        Console.Write   ("Exactness of calculation:");
+				        Console.Write   ("Initial approaching:");
 				        e3 = Convert.ToDouble(Console.ReadLine());
+				        Console.Write   ("Exactness of calculation:");
+				        e4 = Convert.ToDouble(Console.ReadLine());
 
-				        mi.Execute(e1,e4,e2,e3);
+				        mi.Execute(e1,e2,e3,e4);
 				        Console.WriteLine();
 					Console.WriteLine(" Value of root: {0:f4}",mi.GetResult());
 					break;
@@ -546,12 +545,12 @@ namespace MAINE
 				        e1 = Convert.ToDouble(Console.ReadLine());
 				        Console.WriteLine("Right limit of segment:");
 				        Console.Write   ("  Right= ");
-				        e4 = Convert.ToDouble(Console.ReadLine());
+				        e2 = Convert.ToDouble(Console.ReadLine());
 				        Console.Write   ("Exactness of calculation:");
-				        e3 = Convert.ToDouble(Console.ReadLine());
+				        e4 = Convert.ToDouble(Console.ReadLine());
 
 				        // Bisection takes no initial guess, only (left, right, exactness).
-				        mb.Execute(e1,e4,e3);
+				        mb.Execute(e1,e2,e4);
 				        Console.WriteLine();
 					Console.WriteLine(" Value of root: {0:f4}",mb.GetResult());
 					break;
@@ -586,14 +585,14 @@ namespace MAINE
 				        f1 = Convert.ToDouble(Console.ReadLine());
 				        Console.WriteLine("Right limit of segment:");
 				        Console.Write   ("  Right= ");
-				        f4 = Convert.ToDouble(Console.ReadLine());
-				        Console.Write   ("Initial approaching:");
 				        f2 = Convert.ToDouble(Console.ReadLine());
-				        Console.Write   ("Exactness of calculation:");
+				        Console.Write   ("Initial approaching:");
 				        f3 = Convert.ToDouble(Console.ReadLine());
+				        Console.Write   ("Exactness of calculation:");
+				        f4 = Convert.ToDouble(Console.ReadLine());
 
 				        // The argument order here is (left, right, initial guess, exactness).
-				        mh.Execute(f1,f4,f2,f3);
+				        mh.Execute(f1,f2,f3,f4);
 				        Console.WriteLine();
 					Console.WriteLine(" Value of root: {0:f4}",mh.GetResult());
 					break;

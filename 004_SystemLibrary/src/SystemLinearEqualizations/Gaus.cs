@@ -100,7 +100,7 @@ namespace System.Library.SystemLinearEqualizations
 
             // Undoes the column swaps: xres[i] takes the x whose original column index otv[j]
             // equals i.
-            int usvk = 0;
+            int p = 0;
             i = 0;
             while (i < n)
             {
@@ -109,8 +109,8 @@ namespace System.Library.SystemLinearEqualizations
                 {
                     if (i == otv[j])
                     {
-                        xres[usvk] = x[j];
-                        usvk++;
+                        xres[p] = x[j];
+                        p++;
                         break;
                     }
                     j++;
