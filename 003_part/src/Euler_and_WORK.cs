@@ -531,7 +531,7 @@ class WORK
                                 Console.WriteLine("\n    Method Hord");
                                 double x = 0, y = 0;
                                 int n = 0;
-                                // Fixed arguments: presumably tolerance 0.1 on the interval from
+                                // Fixed arguments: tolerance 0.1 on the interval from
                                 // -3 to 7.8; x, y and the iteration count n come back by
                                 // reference.
                                 online.metod_hord(ref x, ref y, 0.1, -3, 7.8, ref n);

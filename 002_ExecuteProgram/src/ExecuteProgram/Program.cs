@@ -470,13 +470,12 @@ namespace ExecuteProgram
                                 Console.WriteLine();
                                 Console.WriteLine("    Method Newton");
                                 Newton newton = new Newton(f3);
-                                // The first argument appears to choose the interval's left end and
-                                // the second its right end. The three calls cover [0, 1.5], [1,
-                                // 1.7] and [5, 6].
+                                // The first argument is the starting point; the second is both the
+                                // bound on |f(x)| that ends the loop and the difference step of Fr1.
                                 newton.ExecuteNewton(0, 1.5);
                                 Console.WriteLine();
-                                // Only element 0 is printed after each call, so every call is
-                                // assumed to leave its own root in slot 0.
+                                // Only element 0 is printed after each call; every call leaves its
+                                // own root in slot 0.
                                 Console.WriteLine("{0:f4}   => iterate {1}", newton.GetResult()[0], newton.GetResIter()[0]);
                                 Console.WriteLine();
                                 newton.ExecuteNewton(1, 1.7);
