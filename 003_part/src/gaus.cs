@@ -105,19 +105,14 @@ public class Gaus
         protected int InputDate(ref double[,] mas)
 
         {
-            bool q;
             do
             {
                 Console.WriteLine("Введите число уравнений системы:");
                 n = Convert.ToInt32(Console.ReadLine());
-                q = N >= n;
-                if (!q)
+                if (N < n)
                     Console.WriteLine("Слишком большое число уравнений. Повторите ввод\n");
-                // This second assignment sets the loop condition; the one above only decides
-                // whether to print the warning.
-                q = N < n;
 
-            } while (q);
+            } while (N < n);
 
            
 
